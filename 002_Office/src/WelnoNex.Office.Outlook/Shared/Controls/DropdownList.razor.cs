@@ -1,0 +1,6 @@
+namespace WelnoNex.Office.Outlook.Shared.Controls;
+
+public class DropdownList
+{
+
+}

@@ -1,0 +1,224 @@
+using WelnoNex.Core.Types.Model;
+using WelnoNex.Office.Outlook.Model;
+using WelnoNex.Office.Outlook.Model.State;
+using WelnoNex.Office.Outlook.Model.ViewModels;
+using WelnoNex.Office.Outlook.Pages;
+using WelnoNex.Office.Outlook.Services;
+using Microsoft.AspNetCore.Components;
+using Microsoft.AspNetCore.Components.Rendering;
+using Microsoft.JSInterop;
+using System;
+using Microsoft.Extensions.Logging;
+using System.Threading.Tasks;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace WelnoNex.Office.Outlook.Shared.Controls
+{
+    public partial class MessageProvider : ComponentBase
+    {
+        [Inject] public IJSRuntime JSRuntime { get; set; }
+        [Inject] public IMapiService MapiService { get; set; }
+        [Inject] public IDataServiceWrapper DataService { get; set; }
+        [Inject] public ExplicitDataServiceFactory Factory { get; set; }
+        [Inject] public MailboxItemEventManager MailboxItemEvents { get; set; }
+
+        [Parameter] public RenderFragment ChildContent { get; set; }
+
+        private IJSObjectReference? ComponentScripts { get; set; }
+        private DotNetObjectReference<MessageProvider> _objRef;
+        private MailboxItemViewModel? Model { get; set; } = new();
+        private bool IsMessageSelected => Model?.MailboxItem is not null;
+
+        [Inject] public ILogger<MessageProvider> Logger { get; set; }
+
+        private MailMessage? MailboxItem { get => Model.MailboxItem; set => Model.MailboxItem = value; }
+        private MailboxItemAdditionalInfo AdditionalInfo { get => Model.AdditionalInfo; set => Model.AdditionalInfo = value; }
+
+        protected override void OnInitialized()
+        {
+            this.MailboxItemEvents.ItemChanged += (sender, args) =>
+            {
+                this.HandleItemChanged();
+            };
+
+            base.OnInitialized(); 
+        }
+        protected override async Task OnAfterRenderAsync(bool firstRender)
+        {
+            if (firstRender)
+            {
+                _objRef = DotNetObjectReference.Create(this);
+
+                if (ComponentScripts is null)
+                    ComponentScripts = ComponentScripts = await JSRuntime.InvokeAsync<IJSObjectReference>("import", "/Shared/Controls/MessageProvider.razor.js");
+
+                await ComponentScripts.InvokeVoidAsync("initialise", _objRef);
+
+                if (Model.MailboxItem == null)
+                {
+                    try
+                    {
+                        await LoadMessageAsync();
+                    }
+                    catch (Exception ex)
+                    {
+                        Console.WriteLine($"Exception during OnAfterRenderAsync. Message is: {ex.Message}");
+                        Logger.LogError(ex, "Error trying to load message");
+                    }
+                }
+            }
+
+            await base.OnAfterRenderAsync(firstRender);
+        }
+
+        [JSInvokable("OnItemChanged")]
+        public async Task HandleItemChanged()
+        {
+            Console.WriteLine("MessageProvider thinks item has changed!");
+            this.Model = new();
+            StateHasChanged();
+            await InvokeAsync(async () => await LoadMessageAsync());
+        }
+
+        private void LoadMessage()
+        {
+            _ = Task.Run(LoadMessageAsync);
+        }
+
+        private async Task LoadMessageAsync()
+        {
+            Model.MailboxItem = await ComponentScripts.InvokeAsync<MailMessage>("getMailboxItem");
+            StateHasChanged();
+
+            this.Model.AdditionalInfo = new MailboxItemAdditionalInfo(this.Model.MailboxItem);
+
+            await FetchContactsAsync();
+            await FetchMapiProperties();
+            await FetchAdditionalEmailDetailsFromCrmAsync();
+            await FetchConnectionsAsync();
+            StateHasChanged();
+        }
+
+        private async Task FetchContactsAsync()
+        {
+            var msg = this.Model.MailboxItem;
+            var add = this.Model.AdditionalInfo;
+
+            this.Model.AdditionalInfo.From.Detail = await this.DataService.FindContactForEmailAsync(msg.From.Address);
+
+            await FetchAndProcess(msg.To, add.To);
+            await FetchAndProcess(msg.CC, add.CC);
+            await FetchAndProcess(msg.BCC, add.BCC);
+        }
+
+        private async Task FetchMapiProperties()
+        {
+            var mapiProps = await MapiService.GetPropertiesAsync();
+            this.Model.FMItemId = mapiProps.ContainsKey("crmid") ? Guid.Parse(mapiProps["crmid"]) : null;
+            this.Model.EwsChangeKey = mapiProps.ContainsKey("ChangeKey") ? mapiProps["ChangeKey"] : null;
+        }
+
+        private async Task FetchAdditionalEmailDetailsFromCrmAsync()
+        {
+            try
+            {
+                if (this.Model.MailboxItem != null && this.Model.FMItemId.HasValue && this.Model.FMItemId.Value != Guid.Empty && this.Model.AdditionalInfo != null)
+                {
+                    var item = await DataService.GetEmailAsync(this.Model.FMItemId.Value);
+                    var email = ViewModelHelper.Map<Email>(item);
+                    this.Model.AdditionalInfo.Category = email.Category;
+                }
+            }
+            catch (Exception ex)
+            {
+            }
+        }
+
+        private async Task FetchConnectionsAsync(ILogger? logger = null)
+        {
+            this.Model.AdditionalInfo.Connections.Clear(); //Reset
+
+            if (!this.Model.FMItemId.HasValue)
+                return;
+
+            var types = await this.DataService.GetConnectionTypesAsync(logger);
+            var typeLookup = types.ToDictionary(x => x.Name, x => x.DisplayName);
+
+            var connections = (await this.DataService.GetConnections(this.Model.FMItemId.Value))
+                ?.Items ?? new List<Item>();
+
+            var activityLinks = connections
+                .Select(ci => new { Id = ci.GetGuidFieldValue("base_activitylinkid"), Item = ci.GetItemReferenceFieldValue("base_item") })
+                .Where(x => x.Item is not null);
+
+            //Build a lookup of types
+            foreach (var link in activityLinks)
+            {
+                string entity = link.Item.EntityName;
+                if (!typeLookup.ContainsKey(entity) && !string.IsNullOrWhiteSpace(entity))
+                {
+                    var entityDef = await GetEntitysTopmostParentEntityDefinition(entity, logger);
+                    if (entityDef is not null)
+                        typeLookup.Add(entity, entityDef.DisplayName);
+                }
+            }
+
+            var results = activityLinks
+                .Select(i => new ConnectionViewModel
+                {
+                    Id = i.Id,
+                    DisplayText = i.Item.DisplayName,
+                    EntityName = i.Item.EntityName,
+                    EntityDisplayName = typeLookup.ContainsKey(i.Item.EntityName) ? typeLookup[i.Item.EntityName] : i.Item.EntityName,
+                    ItemId = i.Item.Id,
+                })
+                .OrderBy(x => x.DisplayText)
+                .ToList();
+
+            this.Model.AdditionalInfo.Connections.AddRange(results);
+        }
+
+        private async Task<EntityDefinition?> GetEntitysTopmostParentEntityDefinition(string entityName, ILogger? logger)
+        {
+            var entityDef = await this.DataService.GetEntityDefinitionAsync(entityName, logger);
+            if (entityDef is null)
+                return null;
+
+            if (!string.IsNullOrWhiteSpace(entityDef.ParentEntityName))
+                return await GetEntitysTopmostParentEntityDefinition(entityDef.ParentEntityName, logger);
+
+            return entityDef;
+        }
+
+        private async Task FetchAndProcess(List<MailAddress> input, List<AddressViewModel> items)
+        {
+            var contacts = await GetContactsAsync(input);
+
+            foreach (var detail in contacts)
+            {
+                var email = items.FirstOrDefault(x =>
+                    string.Equals(x.Core.Address, detail.EmailAddress1, StringComparison.InvariantCultureIgnoreCase) ||
+                    string.Equals(x.Core.Address, detail.EmailAddress2, StringComparison.InvariantCultureIgnoreCase) ||
+                    string.Equals(x.Core.Address, detail.EmailAddress3, StringComparison.InvariantCultureIgnoreCase));
+
+                if (email is not null)
+                    email.Detail = detail;
+            }
+        }
+
+        protected override void BuildRenderTree(RenderTreeBuilder builder)
+        {
+            if (!IsMessageSelected)
+            {
+                builder.AddMarkupContent(0, "<div>Please select a message or an appointment</div>");
+                return;
+            }
+
+            builder.OpenComponent<CascadingValue<MailboxItemViewModel>>(1);
+            builder.AddAttribute(2, "Value", this.Model);
+            builder.AddAttribute(3, "ChildContent", (RenderFragment)(childBuilder => childBuilder.AddContent(4, ChildContent)));
+            builder.CloseComponent();
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace WelnoNex.Blazor.Shared.Classes;
+
+public static class SharedConstants
+{
+  public const string EmptyIsoCode = "xx";
+}

@@ -1,0 +1,13 @@
+using System;
+
+using WelnoNex.Core.Types.Model;
+
+namespace WelnoNex.Core.Types.BusinessModel
+{
+    public class DateCashValue
+    {
+        public DateOnly Date { get; set; }
+        public decimal Value { get; set; }
+        public Guid CurrencyId { get; set; }
+    }
+}

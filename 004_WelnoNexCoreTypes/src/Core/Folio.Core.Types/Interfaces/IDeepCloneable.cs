@@ -1,0 +1,7 @@
+namespace WelnoNex.Core.Types.Interfaces
+{
+    internal interface IDeepCloneable<out T>
+    {
+        T DeepClone();
+    }
+}

@@ -1,0 +1,7 @@
+namespace WelnoNex.Core.Types.Interfaces
+{
+    public interface IMainService
+    {        
+        void ResetCacheId(string orgName);
+    }
+}

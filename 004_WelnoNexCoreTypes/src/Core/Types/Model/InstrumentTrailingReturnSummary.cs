@@ -1,0 +1,10 @@
+using System;
+
+namespace WelnoNex.Core.Types.Model
+{
+    public class InstrumentTrailingReturnSummary
+    {
+        public Guid InstrumentId { get; set; }
+        public TrailingReturnSummary TrailingReturnSummary { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace WelnoNex.Core.Types.Model
+{
+    public class MainPendingMailing
+    {
+        public Guid MailingId { get; set; }
+        public string OrganizationName { get; set; }
+
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace WelnoNex.Core.Types.Model
+{
+    public class NavigationSetDetail
+    {
+        public List<NavigationGroup> NavigationGroups { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace WelnoNex.Core.Types.Model
+{
+    public class WordTagCheckbox : WordTag
+    {
+        public bool IsChecked
+        {
+            get;
+            set;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace WelnoNex.Core.Types.Model
+{
+    public class WordTagMultiLineText : WordTag
+    {
+        public string Text
+        {
+            get;
+            set;
+        }
+    }
+}

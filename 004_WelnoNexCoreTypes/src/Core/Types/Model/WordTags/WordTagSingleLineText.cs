@@ -1,0 +1,11 @@
+namespace WelnoNex.Core.Types.Model
+{
+    public class WordTagSingleLineText : WordTag
+    {
+        public string Text
+        {
+            get;
+            set;
+        }
+    }
+}

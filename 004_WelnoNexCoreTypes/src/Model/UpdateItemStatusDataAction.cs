@@ -1,0 +1,20 @@
+using System;
+
+namespace WelnoNex.Core.Types.Model
+{
+    /// <summary>
+    /// Specifies a request to change the status of an item.
+    /// Used as a parameter to the UpdateBulkData service operation.
+    /// </summary>
+    public class UpdateItemStatusDataAction : DataAction
+    {
+        /// <summary>&lt;para&gt;Gets or sets the name of the entity of which the item is an instance.&lt;/para&gt;</summary>
+        public string EntityName { get; set; }
+
+        /// <summary>&lt;para&gt;Gets or sets the ID of the item for which to update the status.&lt;/para&gt;</summary>
+        public Guid Id { get; set; }
+
+        /// <summary>&lt;para&gt;Gets or sets the new status.&lt;/para&gt;</summary>
+        public ItemStatus Status { get; set; }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+
+namespace WelnoNex.Core.Types.Model
+{
+    public class WorkflowCreateAction : WorkflowAction
+    {
+        public override Guid Id
+        {
+            get;
+            set;
+        }
+        public override string Description
+        {
+            get;
+            set;
+        }
+        public string EntityName
+        {
+            get;
+            set;
+        }
+        public List<WorkflowFieldValue> FieldValues
+        {
+            get;
+            set;
+        }
+    }
+}

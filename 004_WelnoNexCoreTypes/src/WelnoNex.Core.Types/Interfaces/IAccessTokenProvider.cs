@@ -1,0 +1,7 @@
+namespace WelnoNex.Core.Types.Interfaces
+{
+    public interface IAccessTokenProvider
+    {
+        string GetAccessToken();
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace WelnoNex.Core.Types.Model
+{
+    public class OfflineFullSyncRequest
+    {
+        public Guid DeviceId { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace WelnoNex.Core.Types
+{
+    public enum ServerType
+    {
+        Sql = 1,
+        WebService = 2
+    }
+}

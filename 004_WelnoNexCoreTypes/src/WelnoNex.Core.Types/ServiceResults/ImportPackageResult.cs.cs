@@ -1,0 +1,8 @@
+namespace WelnoNex.Core.Types.ServiceResults {
+    public class ImportPackageResult {
+        public bool Success { get; set; } = true;
+
+        public bool RestartRequired { get; set; } = false;
+        public bool FullTextSearchCatalogRebuildRequired { get; set; } = false;
+    }
+}

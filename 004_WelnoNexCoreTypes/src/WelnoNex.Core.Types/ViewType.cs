@@ -1,0 +1,8 @@
+namespace WelnoNex.Core.Types
+{
+    public enum ViewType
+    {
+        EntityView = 1,
+        CustomView = 2
+    }
+}

@@ -1,0 +1,8 @@
+namespace WelnoNex.Core.Types
+{
+    public enum WorkflowExecutionMode
+    {
+        Immediate = 1,
+        OnCommit = 2
+    }
+}

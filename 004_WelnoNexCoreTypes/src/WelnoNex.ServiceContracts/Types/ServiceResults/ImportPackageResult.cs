@@ -1,0 +1,18 @@
+namespace WelnoNex.Core.Types.ServiceResults
+{
+    public class ImportPackageResult
+    {
+        public ImportPackageResult() { }
+        public ImportPackageResult(bool succeeded)
+        {
+            Succeeded = succeeded;
+        }
+        public ImportPackageResult(bool succeeded, string message)
+        {
+            Succeeded = succeeded;
+            Message = message;
+        }
+        public bool Succeeded { get; set; }
+        public string Message { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using WelnoNex.Core.Types.Model;
+
+namespace WelnoNex.Core.Types.ServiceResults {
+  public class ValidateSendGridDomainResponse {
+    public int DomainId { get; set; }
+    public bool Valid { get; set; }
+    public SendGridDomainValidationResults ValidationResults { get; set; }
+  }
+}

@@ -1,0 +1,51 @@
+#region Namespaces
+
+using System;
+using System.Collections.Generic;
+
+#endregion
+
+namespace WelnoNex.Core.Types.Model
+{
+	/// <summary>
+	/// Defines criteria for a database query of the change history.
+	/// </summary>
+	public class AuditQuery
+	{
+		/// <summary>
+		/// A constraint on the dates of the changes returned.
+		/// </summary>
+		public AuditQueryDateFilter DateFilter { get; set; }
+		/// <summary>
+		/// The collection of audit actions to exclude or include.
+		/// </summary>
+		public List<AuditActionType> TypeFilter { get; set; }
+		/// <summary>
+		/// The collection of users whose actions are to be included.
+		/// </summary>
+		public List<System.Guid> UserIdFilter { get; set; }
+		/// <summary>
+		/// The collection of entity types of interest.
+		/// </summary>
+		public List<string> EntityNameFilter { get; set; }
+		/// <summary>
+		/// The unique Id of the item of interest.
+		/// </summary>
+		public System.Guid ItemIdFilter { get; set; }
+		/// <summary>
+		/// The collection of field names to exclude.
+		/// </summary>
+		/// <remarks>
+		/// This is useful to exclude the sorting order, sets of which almost always change at the same time. 
+		/// </remarks>
+		public List<string> ExcludedFieldNames { get; set; }
+		/// <summary>
+		/// The maximum number of records to return per page.
+		/// </summary>
+		public int PageSize { get; set; }
+		/// <summary>
+		/// The page to retrieve.
+		/// </summary>
+		public int PageNumber { get; set; }
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+using WelnoNex.Core.Types;
+
+namespace WelnoNex.Core.Types.ServiceRequests
+{
+	public class SendPortalInvitationsForUserGroupRequest
+	{
+		public Guid PortalUserGroupId { get; set; }
+
+	}
+
+}
