@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using WelnoNex.Core.Types.Workflow;
 
 namespace WelnoNex.Core.Types.Model
 {
@@ -24,7 +23,7 @@ namespace WelnoNex.Core.Types.Model
 
         public BaseFieldDefinition GetFieldDefinition(string fieldName)
         {
-            var field = Fields.FirstOrDefault(f => f.Name.ToLower() == fieldName);
+            var field = Fields.FirstOrDefault(f => f.Name.ToLower() == fieldName.ToLower());
             if (field == null) throw new InvalidOperationException("Field: " + fieldName + " not found on entity: " + EntitySummary.Name);
             return field;
         }

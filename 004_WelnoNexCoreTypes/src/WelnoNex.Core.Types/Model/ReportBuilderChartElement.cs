@@ -77,6 +77,8 @@ namespace WelnoNex.Core.Types.Model
 				ChartAreaColor = this.ChartAreaColor == null ? null : this.ChartAreaColor.Clone(),
 				ItemBorder = this.ItemBorder == null ? null : this.ItemBorder.Clone(),
 				PieSettings = this.PieSettings == null ? null : this.PieSettings.Clone(),
+				ToolTip = this.ToolTip == null ? null : this.ToolTip.Clone(),
+				Marker = this.Marker == null ? null : this.Marker.Clone(),
 				CustomPosition = this.CustomPosition == null ? null : this.CustomPosition.Clone(),
 				CustomInnerPosition = this.CustomInnerPosition == null ? null : this.CustomInnerPosition.Clone(),
 				CustomLegendPosition = this.CustomLegendPosition == null ? null : this.CustomLegendPosition.Clone(),

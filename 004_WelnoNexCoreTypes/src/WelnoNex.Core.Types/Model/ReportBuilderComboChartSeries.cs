@@ -46,6 +46,7 @@ namespace WelnoNex.Core.Types.Model
 				SeriesOrder = this.SeriesOrder == null ? null : this.SeriesOrder.Clone(),
 				DataLabels = this.DataLabels == null ? null : this.DataLabels.Clone(),
 				Marker = this.Marker == null ? null : this.Marker.Clone(),
+				ToolTip = this.ToolTip == null ? null : this.ToolTip.Clone(),
 				Border = this.Border == null ? null : this.Border.Clone(),
 				SeriesOverlap = this.SeriesOverlap,
 				SeriesGapWidth = this.SeriesGapWidth,

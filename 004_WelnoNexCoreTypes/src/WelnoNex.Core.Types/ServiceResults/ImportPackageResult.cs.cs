@@ -1,5 +1,5 @@
 namespace WelnoNex.Core.Types.ServiceResults {
-    public class ImportPackageResult {
+    public partial class ImportPackageResult {
         public bool Success { get; set; } = true;
 
         public bool RestartRequired { get; set; } = false;

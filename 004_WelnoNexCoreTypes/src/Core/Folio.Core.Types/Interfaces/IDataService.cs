@@ -4,6 +4,7 @@ namespace WelnoNex.Core.Types.Interfaces
     using System.Collections.Generic;
     using WelnoNex.Core.Types.AuditDetails;
     using WelnoNex.Core.Types.Model;
+    using DateOnly = WelnoNex.Core.Types.Model.DateOnly;
     using WelnoNex.Core.Types.ServiceRequests;
     using WelnoNex.Core.Types.ServiceResults;
 

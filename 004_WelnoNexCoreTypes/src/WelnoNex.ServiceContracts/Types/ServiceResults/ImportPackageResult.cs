@@ -1,6 +1,6 @@
 namespace WelnoNex.Core.Types.ServiceResults
 {
-    public class ImportPackageResult
+    public partial class ImportPackageResult
     {
         public ImportPackageResult() { }
         public ImportPackageResult(bool succeeded)

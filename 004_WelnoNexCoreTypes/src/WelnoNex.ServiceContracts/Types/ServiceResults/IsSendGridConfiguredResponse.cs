@@ -1,5 +1,5 @@
 namespace WelnoNex.Core.Types.ServiceResults {
-  public class IsSendGridConfiguredResponse {
+  public partial class IsSendGridConfiguredResponse {
     public IsSendGridConfiguredResponse() { }
     public IsSendGridConfiguredResponse(bool configured, string message) {
       Configured = configured;

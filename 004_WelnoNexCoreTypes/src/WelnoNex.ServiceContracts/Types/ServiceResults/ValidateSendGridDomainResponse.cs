@@ -1,7 +1,7 @@
 using WelnoNex.Core.Types.Model;
 
 namespace WelnoNex.Core.Types.ServiceResults {
-  public class ValidateSendGridDomainResponse {
+  public partial class ValidateSendGridDomainResponse {
     public int DomainId { get; set; }
     public bool Valid { get; set; }
     public SendGridDomainValidationResults ValidationResults { get; set; }
