@@ -824,7 +824,7 @@ namespace WelnoNex.Blazor.ServiceProxy
             query.AddField("base_displayname");
             query.AddField("base_emailaddress");
             query.AddField("base_signature");
-            query.AddFilterCriteria("deactivated", FilterOperator.False, false);
+            query.AddFilterCriteria("deactivated", FilterOperator.Equals, false);
 
             var join = new EntityJoin
             {
@@ -833,7 +833,7 @@ namespace WelnoNex.Blazor.ServiceProxy
                 ToEntityName = "base_user_fromaddress",
                 ToFieldName = "base_fromaddressid"
             };
-            join.AddFilterCriteria("platform_userid", FilterOperator.IsNotNull);
+            join.AddFilterCriteria("platform_userid", FilterOperator.ContainsData, null);
             query.Joins.Add(join);
 
             var itemCollection = await GetItems(query);
@@ -852,7 +852,7 @@ namespace WelnoNex.Blazor.ServiceProxy
             query.AddField("base_templatehtml");
             query.AddField("base_templatexml");
             query.AddField("base_type");
-            query.AddFilterCriteria("deactivated", FilterOperator.False, false);
+            query.AddFilterCriteria("deactivated", FilterOperator.Equals, false);
 
             var itemCollection = await GetItems(query);
             return itemCollection.Items.Select(item => new MailingSignature()
@@ -862,7 +862,7 @@ namespace WelnoNex.Blazor.ServiceProxy
                 PlainText = item.GetStringFieldValue("base_plaintext"),
                 TemplateXml = item.GetStringFieldValue("base_templatexml"),
                 HtmlBody = item.GetStringFieldValue("base_templatehtml"),
-                Type = item.GetPicklistFieldValue<MailingSignatureType>("base_type", MailingSignatureType.Primary)
+                Type = item.GetPicklistFieldValue<MailingSignatureType>("base_type", MailingSignatureType.Simple)
             }).ToList();
 
         }

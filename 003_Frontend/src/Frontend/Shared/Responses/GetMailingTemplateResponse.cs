@@ -1,6 +1,7 @@
 using WelnoNex.Blazor.Shared.Types;
 using WelnoNex.Core.Types;
 using WelnoNex.Core.Types.Model;
+using DateOnly = WelnoNex.Core.Types.Model.DateOnly;
 
 namespace WelnoNex.Blazor.Shared.Responses
 {

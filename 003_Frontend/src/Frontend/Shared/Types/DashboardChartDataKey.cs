@@ -1,4 +1,5 @@
 using WelnoNex.Core.Types.Model;
+using DateOnly = WelnoNex.Core.Types.Model.DateOnly;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
