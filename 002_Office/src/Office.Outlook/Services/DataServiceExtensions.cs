@@ -136,7 +136,7 @@ public static class DataServiceExtensions
     public static async Task<Model.Contact?> GetContactAsync(this IDataServiceWrapper service, Guid id)
     {
         var q = QueryHelper.Create<Contact>();
-        q.AddFilter(new FilterCriteria("base_contactid", FilterOperator.Equal, id));
+        q.AddFilter(new FilterCriteria("base_contactid", FilterOperator.Equals, id));
 
         var proxy = await service.GetProxyAsync();
         var result = await proxy.GetItems(q).ConfigureAwait(false);
@@ -160,13 +160,13 @@ public static class DataServiceExtensions
         foreach(var field in ViewModelHelper.GetEntityFieldNames(entityName))
             q.AddField(field);
 
-        q.AddFilterCriteria("deactivated", FilterOperator.Equal, false);
+        q.AddFilterCriteria("deactivated", FilterOperator.Equals, false);
         
         var emailFilter = new FilterGroup(FilterGroupType.Or);
         var emailFields = new[]{"base_emailaddress1", "base_emailaddress2", "base_emailaddress3"};
         foreach (var field in emailFields)
         {
-            emailFilter.AddFilter(new FilterCriteria(field, FilterOperator.Equal, email));
+            emailFilter.AddFilter(new FilterCriteria(field, FilterOperator.Equals, email));
         }
         
         q.AddFilterGroup(emailFilter);
@@ -190,6 +190,31 @@ public static class DataServiceExtensions
             .FirstOrDefault();
 
         return first == null ? null : ViewModelHelper.Map<Model.Contact>(first);
+    }
+
+    public static async Task<List<Model.Contact>> GetContactsAsync(this IDataServiceWrapper service, List<Model.MailAddress> addresses)
+    {
+        var emails = addresses.Select(a => a.Address).Where(a => !string.IsNullOrWhiteSpace(a)).Distinct(StringComparer.OrdinalIgnoreCase).ToList();
+        if (emails.Count == 0)
+        {
+            return new List<Model.Contact>();
+        }
+
+        var q = QueryHelper.Create<Contact>();
+        var emailFilter = new FilterGroup(FilterGroupType.Or);
+        foreach (var email in emails)
+        {
+            foreach (var field in new[] { "base_emailaddress1", "base_emailaddress2", "base_emailaddress3" })
+            {
+                emailFilter.AddFilter(new FilterCriteria(field, FilterOperator.Equals, email));
+            }
+        }
+        q.AddFilterGroup(emailFilter);
+
+        var proxy = await service.GetProxyAsync();
+        var result = await proxy.GetItems(q).ConfigureAwait(false);
+
+        return result.Items.Select(ViewModelHelper.Map<Model.Contact>).Where(c => c != null).ToList();
     }
 
     public static async Task<Guid> CreateCompanyAsync(this IDataServiceWrapper service, string companyName)
@@ -252,9 +277,9 @@ public static class DataServiceExtensions
     {
         var proxy = await service.GetProxyAsync();
                 
-        if (model.LinkType == ActivityLinkType.None)
+        if (model.LinkType == ActivityLinkType.NotSet)
         {
-            model.LinkType = ActivityLinkType.RelatedTo;
+            model.LinkType = ActivityLinkType.Regarding;
         }
 
         var entityName = "base_activitylink";
@@ -280,7 +305,7 @@ public static class DataServiceExtensions
         var entityName = "base_activitylink";
         try
         {
-            await proxy.UpdateItemStatus(entityName, new List<Guid> {connectionId}, ItemStatus.Inactive);
+            await proxy.UpdateItemStatus(entityName, new List<Guid> {connectionId}, ItemStatus.Deactivated);
         }
         catch (Exception ex)
         {
@@ -294,7 +319,7 @@ public static class DataServiceExtensions
     public static async Task<ItemReference?> GetCompanyByDomain(this IDataServiceWrapper service, string domain)
     {
         var q = QueryHelper.Create<Domain>();
-        q.AddFilter(new FilterCriteria("base_name", FilterOperator.Equal, domain));
+        q.AddFilter(new FilterCriteria("base_name", FilterOperator.Equals, domain));
 
         var proxy = await service.GetProxyAsync();
         var result = await proxy.GetItems(q).ConfigureAwait(false);
@@ -417,8 +442,8 @@ public static class DataServiceExtensions
             var proxy = await service.GetProxyAsync();
             var q = new Query("base_email");
             q.AddField("base_emailid");
-            q.AddFilterCriteria("deactivated", FilterOperator.Equal, false);
-            q.AddFilter(new FilterCriteria("base_messageid", FilterOperator.Equal, messageId));
+            q.AddFilterCriteria("deactivated", FilterOperator.Equals, false);
+            q.AddFilter(new FilterCriteria("base_messageid", FilterOperator.Equals, messageId));
 
             var result = await proxy.GetItems(q);
 
@@ -438,7 +463,7 @@ public static class DataServiceExtensions
     {
         var proxy = await service.GetProxyAsync();
         var entityName = "base_email";
-        await proxy.UpdateItemStatus(entityName, new List<Guid> {emailId}, ItemStatus.Inactive);
+        await proxy.UpdateItemStatus(entityName, new List<Guid> {emailId}, ItemStatus.Deactivated);
     }
 
     public static async Task<ItemCollection> GetConnections(this IDataServiceWrapper service, Guid emailId)
@@ -447,9 +472,9 @@ public static class DataServiceExtensions
         var q = new Query("base_activitylink");
         q.AddField("base_activitylinkid");
         q.AddField("base_item");
-        q.AddFilterCriteria("deactivated", FilterOperator.Equal, false);
-        q.AddFilter(new FilterCriteria("base_linktype", FilterOperator.Equal, new PicklistValue(20)));
-        q.AddFilter(new FilterCriteria("base_activity", FilterOperator.Equal, new ItemReference("base_email", emailId)));
+        q.AddFilterCriteria("deactivated", FilterOperator.Equals, false);
+        q.AddFilter(new FilterCriteria("base_linktype", FilterOperator.Equals, new PicklistValue(20)));
+        q.AddFilter(new FilterCriteria("base_activity", FilterOperator.Equals, new ItemReference("base_email", emailId)));
         return await proxy.GetItems(q);
     }
 }

@@ -18,7 +18,7 @@ namespace WelnoNex.Office.Outlook.Services
                 query.AddField(field);
             }
             if (ignoreDeactivatedRecords)
-                query.AddFilterCriteria(Deactivated, FilterOperator.Equal, false);
+                query.AddFilterCriteria(Deactivated, FilterOperator.Equals, false);
             return query;
         }
 
@@ -27,7 +27,7 @@ namespace WelnoNex.Office.Outlook.Services
             var query = new Query("base_company");
             query.AddField("base_name");
             query.AddFilterCriteria("base_name", FilterOperator.Contains, searchText);
-            query.AddFilterCriteria("deactivated", FilterOperator.Equal, false);
+            query.AddFilterCriteria("deactivated", FilterOperator.Equals, false);
             query.PageDetails = new PageDetails()
             {
                 PageNumber = 1,
@@ -46,7 +46,7 @@ namespace WelnoNex.Office.Outlook.Services
             var query = string.IsNullOrEmpty(entityName) ? new Query() : new Query(entityName);
             query.AddField(fieldName);
             query.AddFilterCriteria(new FilterCriteria(fieldName, FilterOperator.Contains, searchText));
-            query.AddFilterCriteria("deactivated", FilterOperator.Equal, false);
+            query.AddFilterCriteria("deactivated", FilterOperator.Equals, false);
             query.PageDetails = new PageDetails()
             {
                 PageNumber = 1,
@@ -72,7 +72,7 @@ namespace WelnoNex.Office.Outlook.Services
                         searchText),
                 })
             );
-            query.AddFilterCriteria("deactivated", FilterOperator.Equal, false);
+            query.AddFilterCriteria("deactivated", FilterOperator.Equals, false);
             query.PageDetails = new PageDetails()
             {
                 PageNumber = 1,
@@ -94,7 +94,7 @@ namespace WelnoNex.Office.Outlook.Services
                         searchText),
                 })
             );
-            query.AddFilterCriteria("deactivated", FilterOperator.Equal, false);
+            query.AddFilterCriteria("deactivated", FilterOperator.Equals, false);
             query.PageDetails = new PageDetails()
             {
                 PageNumber = 1,

@@ -15,7 +15,7 @@ namespace WelnoNex.Office.Outlook.Services
                 Property = propertyInfo;
                 var attr = propertyInfo.GetCustomAttribute<FMFieldAttribute>();
                 Name = attr?.Name;
-                FieldType = attr?.FieldType ?? FieldType.Unknown;
+                FieldType = attr?.FieldType ?? FieldType.NotSet;
             }
 
             public string? Name { get; set; }
@@ -141,7 +141,7 @@ namespace WelnoNex.Office.Outlook.Services
                 foreach (var prop in metadata)
                 {
                     var setMethod = prop.Property?.GetSetMethod();
-                    if (setMethod == null || string.IsNullOrWhiteSpace(prop.Name) || prop.FieldType == FieldType.Unknown)
+                    if (setMethod == null || string.IsNullOrWhiteSpace(prop.Name) || prop.FieldType == FieldType.NotSet)
                         continue;
                     var fieldValue = item.FieldValues.Contains(prop.Name) ? item.FieldValues[prop.Name] : null;
                     if (fieldValue == null) 
@@ -153,7 +153,7 @@ namespace WelnoNex.Office.Outlook.Services
                             var value = item.GetStringFieldValue(prop.Name);
                             setMethod.Invoke(instance, new object[] { value.Trim() });
                             break;
-                        case FieldType.EntityReference:
+                        case FieldType.Uniqueidentifier:
                             var refId = item.GetGuidFieldValue(prop.Name);
                             setMethod.Invoke(instance, new object[] { refId });
                             break;
@@ -165,7 +165,7 @@ namespace WelnoNex.Office.Outlook.Services
                             var picklistValue = item.GetPicklistFieldValue(prop.Name);
                             setMethod.Invoke(instance, new object[] { picklistValue.Value });
                             break;
-                        case FieldType.EntityReferenceObject:
+                        case FieldType.Lookup:
                             var propertyType = prop?.Property?.PropertyType;
                             if (propertyType == typeof(Guid) || propertyType == typeof(Guid?))
                             {

@@ -5,7 +5,7 @@ namespace WelnoNex.Office.Outlook.Model
     [FMEntity("base_category")]
     public class Category : IFMEntity
     {
-        [FMField("base_categoryid", Core.Types.FieldType.UniqueIdentifier)]
+        [FMField("base_categoryid", Core.Types.FieldType.Uniqueidentifier)]
         public Guid Id { get; set; }
 
         [FMField("base_name", Core.Types.FieldType.String)]

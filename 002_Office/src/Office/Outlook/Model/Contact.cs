@@ -6,7 +6,7 @@ namespace WelnoNex.Office.Outlook.Model
     [FMEntity("base_contact")]
     public class Contact : IFMEntity
     {
-        [FMField("base_contactid", FieldType.UniqueIdentifier)]
+        [FMField("base_contactid", FieldType.Uniqueidentifier)]
         public Guid Id { get; set; }
 
         [FMField("deactivated", FieldType.Boolean)]

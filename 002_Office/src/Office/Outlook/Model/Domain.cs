@@ -6,7 +6,7 @@ namespace WelnoNex.Office.Outlook.Model
     [FMEntity("base_domain")]
     public class Domain : IFMEntity
     {
-        [FMField("base_domainid", Core.Types.FieldType.UniqueIdentifier)]
+        [FMField("base_domainid", Core.Types.FieldType.Uniqueidentifier)]
         public Guid Id { get; set; }
 
         [FMField("deactivated", Core.Types.FieldType.Boolean)]

@@ -6,13 +6,13 @@ namespace WelnoNex.Office.Outlook.Model
     [FMEntity("base_email")]
     public class Email : IFMEntity
     {
-        [FMField("base_emailid", Core.Types.FieldType.UniqueIdentifier)]
+        [FMField("base_emailid", Core.Types.FieldType.Uniqueidentifier)]
         public Guid Id { get; set; }
 
         [FMField("deactivated", Core.Types.FieldType.Boolean)]
         public bool IsDeactivated { get; set; }
 
-        [FMField("base_category", Core.Types.FieldType.Integer)]
+        [FMField("base_category", Core.Types.FieldType.Picklist)]
         public int Category { get; set; }
 
         [FMField("base_subject", Core.Types.FieldType.String)]

@@ -6,6 +6,7 @@ using Microsoft.JSInterop;
 namespace WelnoNex.Office.Outlook.Pages;
 
 [Layout(typeof(MainLayout))]
+[Route("/settings")]
 public partial class Settings : ComponentBase
 {
     private const string _defaultAccentColour = "#0F6CBD";

@@ -183,7 +183,7 @@ public class OrganisationProvider : ComponentBase
 				__builder.AddAttribute(17, "CssClass", "organisation");
 				__builder.AddAttribute(18, "Options", (IEnumerable<string>)Organisations);
 				__builder.AddAttribute(19, "Value", Organisation);
-				__builder.AddAttribute(20, "ValueChanged", EventCallback.Factory.Create<string>(this, new Action(HandleOrganisationChanged)));
+				__builder.AddAttribute(20, "ValueChanged", EventCallback.Factory.Create<string>(this, new Action<string>(__value => { Organisation = __value; HandleOrganisationChanged(); })));
 				__builder.AddAttribute(21, "ItemTemplate", (RenderFragment<string>)((item) => (__builder2) =>
 				{
 					__builder2.AddContent(22, item);

@@ -35,6 +35,7 @@ namespace WelnoNex.Office.Outlook.Pages
         public string Email { get; set; }
 
         [Parameter]
+        [SupplyParameterFromQuery(Name = "returnUrl")]
         public string ReturnUrl { get; set; } = "";
 
         private ContactCreateModel ContactModel { get; set; } = new ContactCreateModel();
