@@ -1,0 +1,2 @@
+// Scripts of the MessageRead page: none yet.
+export {};
