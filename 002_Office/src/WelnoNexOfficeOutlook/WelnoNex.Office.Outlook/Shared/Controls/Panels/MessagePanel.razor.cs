@@ -11,7 +11,6 @@ namespace WelnoNex.Office.Outlook
 		protected override void OnAfterRender(bool firstRender)
 		{
 			base.OnAfterRender(firstRender);
-			StateHasChanged();
 		}
 
 		protected override void BuildRenderTree(Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder)
