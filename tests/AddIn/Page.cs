@@ -24,6 +24,35 @@ public static class Page
 
     public static void Click(this IRenderedComponent<WelnoNex.Office.Outlook.App> cut, string button) => cut.Act(() => cut.Button(button).Click());
 
+    /// <summary>Waits for what happens outside a render (a timer's call to Outlook's scripts).</summary>
+    public static async Task Eventually(Action assertion)
+    {
+        for (var end = DateTime.UtcNow + Wait; ; await Task.Delay(50))
+        {
+            try
+            {
+                assertion();
+                return;
+            }
+            catch (Exception) when (DateTime.UtcNow < end)
+            {
+            }
+        }
+    }
+
     public static IElement Person(this IRenderedComponent<WelnoNex.Office.Outlook.App> cut, string name) =>
         cut.FindAll(".person-summary").Single(p => p.Text().Contains(name));
+
+    /// <summary>
+    /// What a picker hands on when its debounce timer ends. In the browser the timer runs on Blazor's one thread;
+    /// here the test delivers it on the renderer's dispatcher.
+    /// </summary>
+    public sealed class Search : WelnoNex.Office.Outlook.Model.ISearchRequest
+    {
+        public Search(string text) => SearchText = text;
+
+        public string SearchText { get; }
+
+        public bool IsCancellationRequested => false;
+    }
 }
