@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Starts the add-in as Outlook would show it: builds, starts the WelnoNex server stand-in (127.0.0.1:5080) and the
 # add-in (127.0.0.1:5000), then the Outlook stand-in on its mailbox. Arguments go to stubs/outlook/launch.mjs
-# (--message N|none, --screenshot file.png). Installs what it needs when missing: npm packages, Debian chromium.
+# (--message N|none, --screenshot file.png); "./start.sh test" runs the end-to-end test instead.
+# Installs what it needs when missing: npm packages, Debian chromium.
 set -euo pipefail
 cd "$(dirname "$0")"
 
@@ -24,4 +25,8 @@ for url in http://127.0.0.1:5080/blazorservice/getavailableorgs http://127.0.0.1
     done
 done
 
-node stubs/outlook/launch.mjs "$@"
+if [ "${1:-}" = "test" ]; then
+    node --test stubs/outlook/e2e.test.mjs
+else
+    node stubs/outlook/launch.mjs "$@"
+fi
