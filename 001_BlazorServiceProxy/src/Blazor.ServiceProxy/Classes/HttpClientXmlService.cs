@@ -9,6 +9,7 @@ namespace WelnoNex.Blazor.ServiceProxy.Classes
 {
     /// <summary>
     /// Calls the server with DataContract XML over the HttpClient it is given (and so with that client's headers).
+    /// An empty answer reads as the default value; a failed one raises an HttpRequestException.
     /// </summary>
     public class HttpClientXmlService : IHttpClientService
     {
@@ -23,50 +24,45 @@ namespace WelnoNex.Blazor.ServiceProxy.Classes
         {
             using (var response = await _httpClient.GetAsync(url, cancellationToken))
             {
-                return await ReadAsync<T>(response, cancellationToken);
+                return Read<T>(await ReadTextAsync(response, cancellationToken));
             }
         }
 
         public async Task<TOut> PostAsync<TIn, TOut>(string url, TIn body, CancellationToken cancellationToken = default(CancellationToken))
         {
-            using (var response = await SendAsync(url, body, cancellationToken))
+            using (var response = await PostXmlAsync(url, body, cancellationToken))
             {
-                return await ReadAsync<TOut>(response, cancellationToken);
+                return Read<TOut>(await ReadTextAsync(response, cancellationToken));
             }
         }
 
         public async Task PostAsync<TIn>(string url, TIn body, CancellationToken cancellationToken = default(CancellationToken))
         {
-            using (await SendAsync(url, body, cancellationToken))
+            using (var response = await PostXmlAsync(url, body, cancellationToken))
             {
+                await ReadTextAsync(response, cancellationToken);
             }
         }
 
-        private async Task<HttpResponseMessage> SendAsync<TIn>(string url, TIn body, CancellationToken cancellationToken)
+        private Task<HttpResponseMessage> PostXmlAsync<TIn>(string url, TIn body, CancellationToken cancellationToken)
         {
             var content = new StringContent(SerializationHelper.SerializeDataContract(body), Encoding.UTF8, "application/xml");
-            var response = await _httpClient.PostAsync(url, content, cancellationToken);
-            if (!response.IsSuccessStatusCode)
-            {
-                var error = await response.Content.ReadAsStringAsync(cancellationToken);
-                response.Dispose();
-                throw new HttpRequestException($"{url} answered {(int)response.StatusCode} {response.ReasonPhrase}: {error}", null, response.StatusCode);
-            }
-            return response;
+            return _httpClient.PostAsync(url, content, cancellationToken);
         }
 
-        private static async Task<T> ReadAsync<T>(HttpResponseMessage response, CancellationToken cancellationToken)
+        private static async Task<string> ReadTextAsync(HttpResponseMessage response, CancellationToken cancellationToken)
         {
             var text = await response.Content.ReadAsStringAsync(cancellationToken);
             if (!response.IsSuccessStatusCode)
             {
                 throw new HttpRequestException($"{response.RequestMessage?.RequestUri} answered {(int)response.StatusCode} {response.ReasonPhrase}: {text}", null, response.StatusCode);
             }
-            if (string.IsNullOrWhiteSpace(text))
-            {
-                return default(T);
-            }
-            return SerializationHelper.DeserializeDataContract<T>(text);
+            return text;
+        }
+
+        private static T Read<T>(string text)
+        {
+            return string.IsNullOrWhiteSpace(text) ? default(T) : SerializationHelper.DeserializeDataContract<T>(text);
         }
     }
 }
