@@ -50,7 +50,7 @@ public class ConnectionTests
         cut.Act(() => cut.Find(".connections-section-header button").Click());
         cut.Shows("Add connection");
         cut.WaitForAssertion(() => Assert.Equal(new[] { "Company", "Contact", "Fund", "Deal" }, cut.FindAll("select.ddl option").Select(o => o.Text())), Page.Wait);
-        cut.Find("select.ddl").Change("base_fund");
+        cut.Act(() => cut.Find("select.ddl").Change("base_fund"));
         var picker = cut.FindComponent<WelnoNexPicker<SearchConnectionResultRow>>();
         await cut.InvokeAsync(() => picker.Instance.HandleFocusChanged(true));
         await cut.InvokeAsync(() => picker.Instance.SearchTextChanged.InvokeAsync(new Page.Search("macro")));
@@ -71,7 +71,7 @@ public class ConnectionTests
         var cut = host.Open("/connection/new?returnUrl=%2FMessageRead");
 
         cut.Click("Cancel");
-        host.Context.JSInterop.VerifyInvoke("history.back");
+        await Page.Eventually(() => host.Context.JSInterop.VerifyInvoke("history.back"));
     }
 
     // A8

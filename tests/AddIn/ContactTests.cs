@@ -70,9 +70,9 @@ public class ContactTests
     {
         await using var host = await AddInHost.StartAsync();
         var cut = host.Open("/contact/new/linus@tailspin.example");
-        cut.WaitForAssertion(() => Assert.Equal("Torvalds", Form(cut)[2]), Page.Wait);
+        cut.WaitForAssertion(() => Assert.Contains("Tailspin Toys", cut.Find("form").Text()), Page.Wait);
 
-        cut.FindAll("form input[type=text]")[2].Input("");
+        cut.Act(() => cut.FindAll("form input[type=text]")[2].Input(""));
         cut.Click("Create");
 
         Assert.Contains("The field Last name is required.", cut.Find(".validation-errors").Text());

@@ -16,7 +16,8 @@ public class OpenAndSettingsTests
         var cut = host.Open();
 
         cut.Click("Open in WelnoNex");
-        var email = redirect.VerifyInvoke("redirectToWelnoNexCrm").Arguments;
+        await Page.Eventually(() => redirect.VerifyInvoke("redirectToWelnoNexCrm"));
+        var email = redirect.Invocations["redirectToWelnoNexCrm"][0].Arguments;
         Assert.Equal($"welnonex:openitem?entitytype=base_email&id={emailId}&org=acme", email[0]);
         Assert.Equal($"{host.ServerUrl}/acme/item/base_email/{emailId}", email[1]);
         Assert.Equal($"/RedirectToFolio?OrganisationName=acme&Type=base_email&TypeDisplayName=Email&Guid={emailId}", email[2]);
@@ -26,13 +27,13 @@ public class OpenAndSettingsTests
         await Page.Eventually(() => Assert.Equal(2, redirect.Invocations["redirectToWelnoNexCrm"].Count));
         Assert.Equal($"welnonex:openitem?entitytype=base_contact&id={ada}&org=acme", redirect.Invocations["redirectToWelnoNexCrm"][1].Arguments[0]);
         cut.Act(() => cut.Person("Ada").QuerySelector(".actions button").DoubleClick());
-        Assert.Equal($"/RedirectToFolio?OrganisationName=acme&Type=base_contact&TypeDisplayName=Contact&Guid={ada}", person.VerifyInvoke("redirectToUrl").Arguments[0]);
+        await Page.Eventually(() => Assert.Equal($"/RedirectToFolio?OrganisationName=acme&Type=base_contact&TypeDisplayName=Contact&Guid={ada}", person.VerifyInvoke("redirectToUrl").Arguments[0]));
 
         var choice = host.Outlook.Module("./Pages/RedirectToFolio.razor.js");
         var page = host.Open($"/RedirectToFolio?OrganisationName=acme&Type=base_contact&TypeDisplayName=Contact&Guid={ada}");
         page.Shows("Opening contact in WelnoNex");
         page.Click("Open in WelnoNex desktop application");
-        Assert.Equal(new object[] { $"welnonex:openitem?entitytype=base_contact&id={ada}&org=acme", "desktop" }, choice.VerifyInvoke("redirectToUrl").Arguments);
+        await Page.Eventually(() => Assert.Equal(new object[] { $"welnonex:openitem?entitytype=base_contact&id={ada}&org=acme", "desktop" }, choice.VerifyInvoke("redirectToUrl").Arguments));
     }
 
     // A11
@@ -45,7 +46,7 @@ public class OpenAndSettingsTests
         var cut = host.Open("/settings");
 
         cut.WaitForAssertion(() => Assert.Equal("#123456", cut.Find("#accentColour").GetAttribute("value")), Page.Wait);
-        cut.Find("#accentColour").Change("#abcdef");
+        cut.Act(() => cut.Find("#accentColour").Change("#abcdef"));
         await Page.Eventually(() => Assert.Equal("#abcdef", settings.VerifyInvoke("setAccentColour").Arguments[0]));
         cut.Click("Reset");
         await Page.Eventually(() => Assert.Equal("#0F6CBD", settings.VerifyInvoke("setAccentColour", 2)[1].Arguments[0]));

@@ -78,7 +78,7 @@ public class TrackTests
 
         cut.Act(() => cut.Find(".category-section button").Click());
         Assert.Equal(new[] { "", "Meeting notes", "Due diligence", "Investor relations" }, cut.FindAll("select.ddl option").Select(o => o.Text()));
-        cut.Find("select.ddl").Change("2");
+        cut.Act(() => cut.Find("select.ddl").Change("2"));
         cut.WaitForAssertion(() => Assert.Equal("Due diligence", cut.Find(".category-name").Text()), Page.Wait);
         var email = await host.Server().GetItem("base_email", emailId, new List<string> { "base_category" });
         Assert.Equal(2, email.GetPicklistFieldValue("base_category").Value);
