@@ -108,6 +108,11 @@ public class ReportAndTextTests
         Assert.Equal(10, table.DataCell.Font.Size);
         Assert.NotSame(table.HeaderCell.TextColor, ReportBuilderCellMerger.GetHeaderCell(table, column).TextColor);
         Assert.Null(ReportBuilderCellMerger.Merge(null, null));
+        var row = new ReportBuilderTableRow { AlternatingDataCell = new ReportBuilderTableCell { CanGrow = true } };
+        Assert.Equal("Calibri", ReportBuilderCellMerger.GetAlternatingDataCell(null, column).Font.Family);
+        Assert.True(ReportBuilderCellMerger.GetAlternatingDataCell(null, row).CanGrow);
+        Assert.Equal("Calibri", ReportBuilderCellMerger.GetGrandTotalCell(null, column).Font.Family);
+        Assert.Equal(10, ReportBuilderCellMerger.GetGrandTotalCell(null, row).Font.Size);
 
         var merged = ReportBuilderStyleMerger.Merge(StyleDefaulter.CreateDefaultTextboxStyle(), new ReportBuilderTextboxStyle { CanGrow = true });
         Assert.True(merged.CanGrow);
@@ -124,7 +129,8 @@ public class ReportAndTextTests
         library.AddDatasetField(datasetId, "Amount", new ReportModelFieldDefinition("base_amount", "Amount", FieldType.Decimal));
         var parameters = new ReportParameterDefinitionLibrary(new[]
         {
-            new ReportBuilderParameterDetail { Parameter = new ReportBuilderParameter { Name = "Region", Type = ReportBuilderParameterType.Picklist, PicklistName = "base_region" }, PicklistValues = new List<PicklistValue> { new("North", 1, 1) } }
+            new ReportBuilderParameterDetail { Parameter = new ReportBuilderParameter { Name = "Region", Type = ReportBuilderParameterType.Picklist, PicklistName = "base_region" }, PicklistValues = new List<PicklistValue> { new("North", 1, 1) } },
+            new ReportBuilderParameterDetail { Parameter = new ReportBuilderParameter { Name = "From", Type = ReportBuilderParameterType.DateOnly } }
         });
 
         Assert.Equal(FieldType.Decimal, new ReportBuilderFieldExpression { Field = "AMOUNT" }.GetFieldType(library, parameters, datasetId));
@@ -132,6 +138,7 @@ public class ReportAndTextTests
         Assert.Equal(FieldType.Decimal, new ReportBuilderDatasetExpression(datasetId, "amount", ReportBuilderExpressionAggregateFunction.First).GetFieldType(library, parameters, Guid.Empty));
         var region = new ReportBuilderParameterExpression("Region").GetFieldDefinition(library, parameters, datasetId);
         Assert.Equal(("base_region", "North"), (region.PicklistName, region.PicklistValues.Single().Label));
+        Assert.Equal(FieldType.Date, new ReportBuilderParameterExpression("From").GetFieldType(library, parameters, datasetId));
         Assert.Equal(FieldType.Date, new ReportBuilderGlobalExpression { Type = ReportBuilderGlobalExpressionType.Today }.GetFieldType(library, parameters, datasetId));
         Assert.Throws<InvalidOperationException>(() => library.AddDatasetField(datasetId, "amount", new ReportModelFieldDefinition()));
         Assert.Throws<InvalidOperationException>(() => library.GetDatasetFieldDefinition(datasetId, "missing"));
@@ -189,5 +196,13 @@ public class ReportAndTextTests
         Assert.NotNull(chartClone.Marker);
         Assert.NotSame(chart.Value, chartClone.Value);
         Assert.NotNull(new ReportBuilderComboChartSeries { ToolTip = new ReportBuilderToolTip() }.Clone().ToolTip);
+
+        var panel = new ReportBuilderStackPanelElement { Elements = new List<ReportBuilderElement> { new ReportBuilderTextboxElement { Left = 10, Top = 20, Width = 100, VisibilityRule = new ReportBuilderRuleGroup(), HideInEditor = true } } };
+        var textboxClone = ((ReportBuilderStackPanelElement)panel.Clone()).Elements.Single();
+        Assert.Equal((10d, 20d, 100d, true), (textboxClone.Left, textboxClone.Top, textboxClone.Width, textboxClone.HideInEditor));
+        Assert.NotSame(panel.Elements[0].VisibilityRule, textboxClone.VisibilityRule);
+        var bullet = new ReportBuilderBulletFormat { ParagraphSpacing = new ReportBuilderParagraphSpacing() };
+        bullet.Clone().ParagraphSpacing.SpaceAfter = 6;
+        Assert.Equal(0, bullet.ParagraphSpacing.SpaceAfter);
     }
 }

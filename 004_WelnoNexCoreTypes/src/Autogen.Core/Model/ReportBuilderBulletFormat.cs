@@ -13,7 +13,7 @@ namespace WelnoNex.Core.Types.Model
             return new ReportBuilderBulletFormat
             {
                 BulletColor = this.BulletColor == null ? null : this.BulletColor.Clone(),
-                ParagraphSpacing = this.ParagraphSpacing,
+                ParagraphSpacing = this.ParagraphSpacing == null ? null : this.ParagraphSpacing.Clone(),
                 Indentation = this.Indentation
             };
         }

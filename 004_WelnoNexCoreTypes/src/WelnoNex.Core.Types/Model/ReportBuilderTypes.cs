@@ -342,11 +342,26 @@ namespace WelnoNex.Core.Types.Model
     public class ReportBuilderTickMark { public ReportBuilderTickMark Clone() { return new ReportBuilderTickMark(); } }
     public class ReportBuilderSubComponent { public ReportBuilderSubComponent Clone() { return new ReportBuilderSubComponent(); } }
 
-    public class ReportBuilderGridElement : ReportBuilderElement { public override ReportBuilderElement Clone() { return new ReportBuilderGridElement(); } }
-    public class ReportBuilderHorizontalTableElement : ReportBuilderElement { public override ReportBuilderElement Clone() { return new ReportBuilderHorizontalTableElement(); } }
-    public class ReportBuilderHtmlBoxElement : ReportBuilderElement { public override ReportBuilderElement Clone() { return new ReportBuilderHtmlBoxElement(); } }
-    public class ReportBuilderImageElement : ReportBuilderElement { public override ReportBuilderElement Clone() { return new ReportBuilderImageElement(); } }
-    public class ReportBuilderTableElement : ReportBuilderElement { public override ReportBuilderElement Clone() { return new ReportBuilderTableElement(); } }
-    public class ReportBuilderTableOfContentsElement : ReportBuilderElement { public override ReportBuilderElement Clone() { return new ReportBuilderTableOfContentsElement(); } }
-    public class ReportBuilderTextboxElement : ReportBuilderElement { public override ReportBuilderElement Clone() { return new ReportBuilderTextboxElement(); } }
+    public class ReportBuilderGridElement : ReportBuilderElement { public override ReportBuilderElement Clone() { return this.CopyElementTo(new ReportBuilderGridElement()); } }
+    public class ReportBuilderHorizontalTableElement : ReportBuilderElement { public override ReportBuilderElement Clone() { return this.CopyElementTo(new ReportBuilderHorizontalTableElement()); } }
+    public class ReportBuilderHtmlBoxElement : ReportBuilderElement { public override ReportBuilderElement Clone() { return this.CopyElementTo(new ReportBuilderHtmlBoxElement()); } }
+    public class ReportBuilderImageElement : ReportBuilderElement { public override ReportBuilderElement Clone() { return this.CopyElementTo(new ReportBuilderImageElement()); } }
+    public class ReportBuilderTableElement : ReportBuilderElement { public override ReportBuilderElement Clone() { return this.CopyElementTo(new ReportBuilderTableElement()); } }
+    public class ReportBuilderTableOfContentsElement : ReportBuilderElement { public override ReportBuilderElement Clone() { return this.CopyElementTo(new ReportBuilderTableOfContentsElement()); } }
+    public class ReportBuilderTextboxElement : ReportBuilderElement { public override ReportBuilderElement Clone() { return this.CopyElementTo(new ReportBuilderTextboxElement()); } }
+
+    internal static class ReportBuilderElementCopier
+    {
+        public static ReportBuilderElement CopyElementTo(this ReportBuilderElement source, ReportBuilderElement clone)
+        {
+            clone.Left = source.Left;
+            clone.Top = source.Top;
+            clone.Width = source.Width;
+            clone.Height = source.Height;
+            clone.VisibilityRule = source.VisibilityRule == null ? null : (ReportBuilderRuleGroup)source.VisibilityRule.Clone();
+            clone.HideInEditor = source.HideInEditor;
+            clone.RepeatOnOverflowPages = source.RepeatOnOverflowPages;
+            return clone;
+        }
+    }
 }

@@ -92,6 +92,8 @@ namespace WelnoNex.Core.Types.Extensions
                     return new ReportModelFieldDefinition(parameter.Name, parameter.Label, FieldType.Boolean);
                 case ReportBuilderParameterType.DateTime:
                     return new ReportModelFieldDefinition(parameter.Name, parameter.Label, FieldType.DateTime);
+                case ReportBuilderParameterType.DateOnly:
+                    return new ReportModelFieldDefinition(parameter.Name, parameter.Label, FieldType.Date);
                 case ReportBuilderParameterType.Integer:
                     return new ReportModelFieldDefinition(parameter.Name, parameter.Label, FieldType.Integer);
                 case ReportBuilderParameterType.Float:

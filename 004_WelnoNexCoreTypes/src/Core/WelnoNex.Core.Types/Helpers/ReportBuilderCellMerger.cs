@@ -35,6 +35,7 @@ namespace WelnoNex.Core.Types.Helpers
         public static ReportBuilderTableCell GetAlternatingDataCell(
             IReportBuilderTableStyle tableStyle, ReportBuilderTableColumn column)
         {
+            tableStyle = tableStyle ?? StyleDefaulter.CreateDefaultTableStyle();
             var cell1 = GetDataCell(tableStyle, column);
             var cell2 = Merge(tableStyle.AlternatingDataCell, column.AlternatingDataCell);
             return Merge(cell1, cell2);
@@ -43,6 +44,7 @@ namespace WelnoNex.Core.Types.Helpers
         public static ReportBuilderTableCell GetAlternatingDataCell(IReportBuilderTableStyle tableStyle,
             ReportBuilderTableRow row)
         {
+            tableStyle = tableStyle ?? StyleDefaulter.CreateDefaultTableStyle();
             var cell1 = GetDataCell(tableStyle, row);
             var cell2 = Merge(tableStyle.AlternatingDataCell, row.AlternatingDataCell);
             return Merge(cell1, cell2);
@@ -57,6 +59,7 @@ namespace WelnoNex.Core.Types.Helpers
         public static ReportBuilderTableCell GetGrandTotalCell(IReportBuilderTableStyle tableStyle,
             ReportBuilderTableColumn column)
         {
+            tableStyle = tableStyle ?? StyleDefaulter.CreateDefaultTableStyle();
             var dataCell = GetDataCell(tableStyle, column);
             return Merge(dataCell, tableStyle.GrandTotalCell);
         }
@@ -64,6 +67,7 @@ namespace WelnoNex.Core.Types.Helpers
         public static ReportBuilderTableCell GetGrandTotalCell(IReportBuilderTableStyle tableStyle,
             ReportBuilderTableRow row)
         {
+            tableStyle = tableStyle ?? StyleDefaulter.CreateDefaultTableStyle();
             var dataCell = GetDataCell(tableStyle, row);
             return Merge(dataCell, tableStyle.GrandTotalCell);
         }
