@@ -1,6 +1,7 @@
 using Bunit;
 using Microsoft.Extensions.DependencyInjection;
 using WelnoNex.Office.Outlook.Model.State;
+using WelnoNex.Office.Outlook.Pages;
 using WelnoNex.Office.Outlook.Shared.Controls;
 
 namespace WelnoNex.Tests.AddIn;
@@ -30,6 +31,8 @@ public class ReadMessageTests
         cut.WaitForAssertion(() => Assert.Equal("globex", host.Outlook.Roaming["fm_org"]));
         Assert.Equal("globex", host.Context.Services.GetRequiredService<OrganisationStateContainer>().StoredOrganisation);
         Assert.Equal("Connected to globex", cut.Find(".organisation .selected").Text());
+        cut.Shows("Advisor at Globex Corporation");
+        Assert.Equal("globex", cut.FindComponent<MessageRead>().Instance.User.OrganisationName);
     }
 
     // A2

@@ -1,8 +1,14 @@
 // The selected Outlook message, shaped as the add-in's MailMessage, and its changes.
 import { call } from "../../scripts/office.async.js";
 
+// One handler for Outlook's ItemChanged, answered by the provider that started last (a new organisation starts another).
+let provider;
+
 export function initialise(dotNetRef) {
-    Office.context.mailbox.addHandlerAsync(Office.EventType.ItemChanged, () => dotNetRef.invokeMethodAsync("OnItemChanged"));
+    if (!provider) {
+        Office.context.mailbox.addHandlerAsync(Office.EventType.ItemChanged, () => provider.invokeMethodAsync("OnItemChanged"));
+    }
+    provider = dotNetRef;
 }
 
 const address = a => ({ Address: a.emailAddress, Name: a.displayName });

@@ -15,7 +15,7 @@ using System.Linq;
 
 namespace WelnoNex.Office.Outlook.Shared.Controls
 {
-    public partial class MessageProvider : ComponentBase
+    public partial class MessageProvider : ComponentBase, IDisposable
     {
         [Inject] public IJSRuntime JSRuntime { get; set; }
         [Inject] public IMapiService MapiService { get; set; }
@@ -37,10 +37,7 @@ namespace WelnoNex.Office.Outlook.Shared.Controls
 
         protected override void OnInitialized()
         {
-            this.MailboxItemEvents.ItemChanged += (sender, args) =>
-            {
-                this.HandleItemChanged();
-            };
+            this.MailboxItemEvents.ItemChanged += HandleMailboxItemChanged;
 
             base.OnInitialized(); 
         }
@@ -70,6 +67,17 @@ namespace WelnoNex.Office.Outlook.Shared.Controls
             }
 
             await base.OnAfterRenderAsync(firstRender);
+        }
+
+        private void HandleMailboxItemChanged(object? sender, EventArgs args)
+        {
+            this.HandleItemChanged();
+        }
+
+        public void Dispose()
+        {
+            this.MailboxItemEvents.ItemChanged -= HandleMailboxItemChanged;
+            _objRef?.Dispose();
         }
 
         [JSInvokable("OnItemChanged")]

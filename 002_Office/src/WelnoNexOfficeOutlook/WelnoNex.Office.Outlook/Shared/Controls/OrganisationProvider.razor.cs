@@ -200,7 +200,12 @@ public class OrganisationProvider : ComponentBase
 				__builder.CloseComponent();
 			}
 
-			__builder.AddContent(28, ChildContent);
+			// keyed by the organisation: after a switch the providers below start again, as at start
+			__builder.OpenComponent<CascadingValue<string>>(28);
+			__builder.SetKey(OrganisationState.StoredOrganisation);
+			__builder.AddAttribute(29, "Value", OrganisationState.StoredOrganisation);
+			__builder.AddAttribute(30, "ChildContent", ChildContent);
+			__builder.CloseComponent();
 		}
 	}
 }
