@@ -57,12 +57,34 @@ public class ContactTests
         cut.WaitForAssertion(() => Assert.Equal(new[] { "Sam", "Rivera", "Jones", "sam@unknown.example", "", "" }, Form(cut)), Page.Wait);
 
         var picker = cut.FindComponent<WelnoNexPicker<ItemReference>>();
+        await cut.InvokeAsync(() => picker.Instance.SearchTextChanged.InvokeAsync(new Page.Search("Rivera")));
+        await cut.InvokeAsync(() => picker.Instance.SearchTextChanged.InvokeAsync(new Page.Search("")));
+        Assert.False(cut.FindComponent<CompanyPicker>().Instance.IsValid());
         await cut.InvokeAsync(() => picker.Instance.SearchTextChanged.InvokeAsync(new Page.Search("Rivera Consulting")));
         cut.Act(() => cut.Find("input[type=checkbox]").Change(true));
         cut.Click("Create");
 
         cut.WaitForAssertion(() => host.Context.JSInterop.VerifyInvoke("history.back"), Page.Wait);
         Assert.Equal("Rivera Consulting", (await ContactsWithEmail(host, "sam@unknown.example")).Single().GetItemReferenceDisplayName("base_company"));
+    }
+
+    [Fact]
+    public async Task A_company_picked_after_ticking_create_new_is_used_and_none_is_created()
+    {
+        await using var host = await AddInHost.StartAsync(message: 2);
+        var cut = host.Open("/contact/new/sam@unknown.example");
+        cut.WaitForAssertion(() => Assert.NotNull(cut.FindComponent<CompanyPicker>().Instance.Value), Page.Wait);
+
+        var picker = cut.FindComponent<WelnoNexPicker<ItemReference>>();
+        await cut.InvokeAsync(() => picker.Instance.SearchTextChanged.InvokeAsync(new Page.Search("Zeta")));
+        cut.Act(() => cut.Find("input[type=checkbox]").Change(true));
+        await cut.InvokeAsync(() => picker.Instance.SearchTextChanged.InvokeAsync(new Page.Search("Fab")));
+        await cut.InvokeAsync(() => picker.Instance.HandleFocusChanged(true));
+        cut.Act(() => cut.FindAll(".option").Single(o => o.Text() == "Fabrikam Inc").MouseDown());
+        cut.Click("Create");
+
+        cut.WaitForAssertion(() => host.Context.JSInterop.VerifyInvoke("history.back"), Page.Wait);
+        Assert.Equal("Fabrikam Inc", (await ContactsWithEmail(host, "sam@unknown.example")).Single().GetItemReferenceDisplayName("base_company"));
     }
 
     [Fact]

@@ -34,6 +34,8 @@ public class OpenAndSettingsTests
         page.Shows("Opening contact in WelnoNex");
         page.Click("Open in WelnoNex desktop application");
         await Page.Eventually(() => Assert.Equal(new object[] { $"welnonex:openitem?entitytype=base_contact&id={ada}&org=acme", "desktop" }, choice.VerifyInvoke("redirectToUrl").Arguments));
+        page.Click("view the contact record in your browser");
+        await Page.Eventually(() => Assert.Equal(new object[] { $"{host.ServerUrl}/acme/item/base_contact/{ada}", "browser" }, choice.VerifyInvoke("redirectToUrl", 2)[1].Arguments));
     }
 
     // A11

@@ -20,7 +20,7 @@ public sealed class OutlookHost
         store.AddInvocationHandler(new Answer<string>("load", i => Roaming.GetValueOrDefault((string)i.Arguments[0])));
         store.SetupVoid("store", i => { Roaming[(string)i.Arguments[0]] = (string)i.Arguments[1]; return true; }).SetVoidResult();
         Module("/Shared/Controls/MessageProvider.razor.js").AddInvocationHandler(new Answer<MailMessage>("getMailboxItem", _ => Message));
-        var ews = Module("/scripts/ews.js");
+        var ews = Ews = Module("/scripts/ews.js");
         ews.AddInvocationHandler(new Answer<string>("getEwsProperties", _ => EwsItem()));
         ews.AddInvocationHandler(new Answer<string>("setEwsProperties", i =>
         {
@@ -35,6 +35,9 @@ public sealed class OutlookHost
 
     public BunitJSInterop Js { get; }
 
+    /// <summary>The EWS module as the add-in imported it.</summary>
+    public BunitJSModuleInterop Ews { get; }
+
     public Dictionary<string, string> Roaming { get; } = new();
 
     public MailMessage Message { get; set; }
@@ -48,7 +51,7 @@ public sealed class OutlookHost
 
     public BunitJSModuleInterop Module(string path) => Js.SetupModule(path);
 
-    private string EwsItem()
+    public string EwsItem()
     {
         var property = _crmIds.TryGetValue(Message.Id, out var crmId)
             ? $"<t:ExtendedProperty><t:ExtendedFieldURI PropertyName=\"crmid\" /><t:Value>{crmId}</t:Value></t:ExtendedProperty>"

@@ -49,9 +49,20 @@ public class ReadMessageTests
         cut.Act(() => cut.FindAll(".tab-header").Single(t => t.Text() == "Attachments").Click());
         Assert.Equal("Q3-report.pdf 2 KB", cut.Find(".attachment").Text());
 
+        // The selection changes while the tracked message still loads: its late answers stay with it.
+        await host.TrackAsync(AddInHost.Messages[0]);
+        var tracked = host.Outlook.EwsItem();
+        var held = host.Outlook.Ews.Setup<string>(i => i.Identifier == "getEwsProperties" && host.Outlook.Message == AddInHost.Messages[0]);
+        var provider = cut.FindComponent<MessageProvider>().Instance;
+        var first = cut.InvokeAsync(() => provider.HandleItemChanged());
+        await Page.Eventually(() => Assert.Single(held.Invocations));
         host.Outlook.Message = AddInHost.Messages[1];
-        await cut.InvokeAsync(() => cut.FindComponent<MessageProvider>().Instance.HandleItemChanged());
+        await cut.InvokeAsync(() => provider.HandleItemChanged());
         cut.Shows("No visible recipients for this message");
+        held.SetResult(tracked);
+        await first;
+        cut.Shows("No visible recipients for this message");
+        Assert.NotNull(cut.Button("Track"));
         cut.Act(() => cut.FindAll(".tab-header").Single(t => t.Text() == "Attachments").Click());
         cut.Shows("No attachments found");
     }

@@ -25,7 +25,7 @@ namespace WelnoNex.Office.Outlook.Confabulators
                 cb();
                 Progress?.Invoke(this, CalculateProgress());
                 return a;
-            })));
+            }).Unwrap()));
         }
 
         private TaskProgressEventArgs CalculateProgress()

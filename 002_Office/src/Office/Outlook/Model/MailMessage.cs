@@ -30,6 +30,7 @@ namespace WelnoNex.Office.Outlook.Model
             From = message.From;
             To = message.To;
             CC = message.CC;
+            BCC = message.BCC;
             ReceivedDateUTC = message.ReceivedDateUTC;
             Subject = message.Subject;
             Body = message.Body;

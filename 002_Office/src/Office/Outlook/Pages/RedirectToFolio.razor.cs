@@ -3,6 +3,7 @@ using WelnoNex.Office.Outlook.Shared.Controls;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
+using Microsoft.Extensions.Configuration;
 using Microsoft.JSInterop;
 
 namespace WelnoNex.Office.Outlook.Pages
@@ -19,6 +20,8 @@ namespace WelnoNex.Office.Outlook.Pages
         public IJSRuntime? JSRuntime { get; set; }
         [Inject]
         private NavigationManager? NavManager { get; set; }
+        [Inject]
+        private IConfiguration? Configuration { get; set; }
 
         [Parameter, SupplyParameterFromQuery(Name = "OrganisationName")]
         public string? OrganisationName { get; set; }
@@ -83,7 +86,7 @@ namespace WelnoNex.Office.Outlook.Pages
                     new object[] { "./Pages/RedirectToFolio.razor.js" });
                 _fmAppUrl = Services.LinkCreator.CreateDesktopCrmLink(OrganisationName, FMEntityType, Guid);
                 _fmWebUrl = Services.LinkCreator.CreateWebCrmLink(
-                    "https://webapp.crm-qa.example", OrganisationName, FMEntityType, Guid);
+                    Configuration.GetValue<string>("Api:BaseUrl") ?? string.Empty, OrganisationName, FMEntityType, Guid);
             }
         }
 

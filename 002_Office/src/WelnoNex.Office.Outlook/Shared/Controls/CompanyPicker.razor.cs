@@ -49,6 +49,7 @@ public class CompanyPicker : InputBase<CompanyItemReferenceViewModel>
                 CreateNew = false
             };
 
+            CreateNewCompany = false;
             CurrentValue = value;
         }
         else
@@ -103,7 +104,7 @@ public class CompanyPicker : InputBase<CompanyItemReferenceViewModel>
 
     public bool IsValid()
     {
-        if (Value != null && Value.Id != Guid.Empty)
+        if (Value?.Id != null && Value.Id != Guid.Empty)
         {
             return true;
         }

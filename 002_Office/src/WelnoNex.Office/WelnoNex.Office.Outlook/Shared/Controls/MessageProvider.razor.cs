@@ -96,46 +96,47 @@ namespace WelnoNex.Office.Outlook.Shared.Controls
 
         private async Task LoadMessageAsync()
         {
-            Model.MailboxItem = await ComponentScripts.InvokeAsync<MailMessage>("getMailboxItem");
+            var model = this.Model;
+            model.MailboxItem = await ComponentScripts.InvokeAsync<MailMessage>("getMailboxItem");
             StateHasChanged();
 
-            this.Model.AdditionalInfo = new MailboxItemAdditionalInfo(this.Model.MailboxItem);
+            model.AdditionalInfo = new MailboxItemAdditionalInfo(model.MailboxItem);
 
-            await FetchContactsAsync();
-            await FetchMapiProperties();
-            await FetchAdditionalEmailDetailsFromCrmAsync();
-            await FetchConnectionsAsync();
+            await FetchContactsAsync(model);
+            await FetchMapiProperties(model);
+            await FetchAdditionalEmailDetailsFromCrmAsync(model);
+            await FetchConnectionsAsync(model);
             StateHasChanged();
         }
 
-        private async Task FetchContactsAsync()
+        private async Task FetchContactsAsync(MailboxItemViewModel model)
         {
-            var msg = this.Model.MailboxItem;
-            var add = this.Model.AdditionalInfo;
+            var msg = model.MailboxItem;
+            var add = model.AdditionalInfo;
 
-            this.Model.AdditionalInfo.From.Detail = await this.DataService.FindContactForEmailAsync(msg.From.Address);
+            model.AdditionalInfo.From.Detail = await this.DataService.FindContactForEmailAsync(msg.From.Address);
 
             await FetchAndProcess(msg.To, add.To);
             await FetchAndProcess(msg.CC, add.CC);
             await FetchAndProcess(msg.BCC, add.BCC);
         }
 
-        private async Task FetchMapiProperties()
+        private async Task FetchMapiProperties(MailboxItemViewModel model)
         {
             var mapiProps = await MapiService.GetPropertiesAsync();
-            this.Model.FMItemId = mapiProps.ContainsKey("crmid") ? Guid.Parse(mapiProps["crmid"]) : null;
-            this.Model.EwsChangeKey = mapiProps.ContainsKey("ChangeKey") ? mapiProps["ChangeKey"] : null;
+            model.FMItemId = mapiProps.ContainsKey("crmid") ? Guid.Parse(mapiProps["crmid"]) : null;
+            model.EwsChangeKey = mapiProps.ContainsKey("ChangeKey") ? mapiProps["ChangeKey"] : null;
         }
 
-        private async Task FetchAdditionalEmailDetailsFromCrmAsync()
+        private async Task FetchAdditionalEmailDetailsFromCrmAsync(MailboxItemViewModel model)
         {
             try
             {
-                if (this.Model.MailboxItem != null && this.Model.FMItemId.HasValue && this.Model.FMItemId.Value != Guid.Empty && this.Model.AdditionalInfo != null)
+                if (model.MailboxItem != null && model.FMItemId.HasValue && model.FMItemId.Value != Guid.Empty && model.AdditionalInfo != null)
                 {
-                    var item = await DataService.GetEmailAsync(this.Model.FMItemId.Value);
+                    var item = await DataService.GetEmailAsync(model.FMItemId.Value);
                     var email = ViewModelHelper.Map<Email>(item);
-                    this.Model.AdditionalInfo.Category = email.Category;
+                    model.AdditionalInfo.Category = email.Category;
                 }
             }
             catch (Exception ex)
@@ -143,17 +144,17 @@ namespace WelnoNex.Office.Outlook.Shared.Controls
             }
         }
 
-        private async Task FetchConnectionsAsync(ILogger? logger = null)
+        private async Task FetchConnectionsAsync(MailboxItemViewModel model, ILogger? logger = null)
         {
-            this.Model.AdditionalInfo.Connections.Clear(); //Reset
+            model.AdditionalInfo.Connections.Clear(); //Reset
 
-            if (!this.Model.FMItemId.HasValue)
+            if (!model.FMItemId.HasValue)
                 return;
 
             var types = await this.DataService.GetConnectionTypesAsync(logger);
             var typeLookup = types.ToDictionary(x => x.Name, x => x.DisplayName);
 
-            var connections = (await this.DataService.GetConnections(this.Model.FMItemId.Value))
+            var connections = (await this.DataService.GetConnections(model.FMItemId.Value))
                 ?.Items ?? new List<Item>();
 
             var activityLinks = connections
@@ -184,7 +185,7 @@ namespace WelnoNex.Office.Outlook.Shared.Controls
                 .OrderBy(x => x.DisplayText)
                 .ToList();
 
-            this.Model.AdditionalInfo.Connections.AddRange(results);
+            model.AdditionalInfo.Connections.AddRange(results);
         }
 
         private async Task<EntityDefinition?> GetEntitysTopmostParentEntityDefinition(string entityName, ILogger? logger)
