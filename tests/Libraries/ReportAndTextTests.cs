@@ -38,10 +38,10 @@ public class ReportAndTextTests
         var subject = AppointmentSubjectHelper.GetSubject(
             "!{base_subject} !{starttime}-!{endtime} !{companies} | !{internalparticipantinitialsslashes} | !{externalparticipantinitialsandstatus}", values,
             new List<ActivityLink> { Link("base_contact", "Megan Bowen"), Link("base_contact", "Alex Wilber"), Link("base_company", "Ignored") },
-            new List<ActivityLink> { Link("base_contact", "Ada Lovelace", "Accepted") },
+            new List<ActivityLink> { Link("base_contact", "Ada Lovelace", "Accepted"), Link("base_contact", "Ludwig van der Berg") },
             new List<ActivityLink> { Link("base_company", "Fabrikam"), Link("base_company", "Contoso"), Link("base_contact", "Grace") });
 
-        Assert.Equal("Review 09:30- Contoso, Fabrikam | AW/MB | AL[Accepted]", subject);
+        Assert.Equal("Review 09:30- Contoso, Fabrikam | AW/MB | AL[Accepted], LB", subject);
         Assert.False(values.Contains("starttime"));
         Assert.Equal("", AppointmentSubjectHelper.GetSubject(" ", values, null, null, null));
     }

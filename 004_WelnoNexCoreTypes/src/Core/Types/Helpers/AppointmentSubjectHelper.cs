@@ -149,7 +149,7 @@ namespace WelnoNex.Core.Types.Helpers
             // - Match the first letter of the first name and the first letter of the last name
             // - Handle prefixes (name particles) correctly, such as "von", "van", etc.
             string initials = Regex.Replace(cleaned,
-                @"^(\p{L})[^\s]*(?:\s+(?:\p{L}+\s+(?=\p{L}))?(?:(\p{L})\p{L}*)?)?$",
+                @"^(\p{L})[^\s]*(?:\s+(?:\p{L}+\s+(?=\p{L}))*(?:(\p{L})\p{L}*)?)?$",
                 "$1$2").Trim();
 
 
