@@ -657,9 +657,7 @@ namespace WelnoNex.Blazor.ServiceProxy
 
             var searchRequest = new SearchByNameRequest(entityTypes, searchValue, numberOfResults);
 
-            var itemReferences = await _httpClientXml.PostAsync<SearchByNameRequest, List<ItemReference>>(url, searchRequest, cancellationToken);
-
-            return itemReferences;
+            return await _httpClientXml.PostAsync<SearchByNameRequest, List<ItemReference>>(url, searchRequest, cancellationToken);
         }
 
         public async Task<List<ItemReference>> SearchByNameWithFilter(
@@ -672,9 +670,7 @@ namespace WelnoNex.Blazor.ServiceProxy
 
             var request = new SearchByNameWithFilterRequest(entitiesAndFilters, searchValue, numberOfResults);
 
-            var itemReferences = await _httpClientXml.PostAsync<SearchByNameWithFilterRequest, List<ItemReference>>(url, request, cancellationToken);
-
-            return itemReferences;
+            return await _httpClientXml.PostAsync<SearchByNameWithFilterRequest, List<ItemReference>>(url, request, cancellationToken);
         }
 
         public async Task<FileNameAndBytes> GetViewDataExcelExport(ViewDataRequest request, CancellationToken cancellationToken = default(CancellationToken))
