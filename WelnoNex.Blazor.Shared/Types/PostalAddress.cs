@@ -34,7 +34,7 @@ namespace WelnoNex.Blazor.Shared.Types
                 string.IsNullOrEmpty(StateOrProvince) == true &&
                 string.IsNullOrEmpty(PostCode) == true &&
                 (Territory == null || Territory.Value == -1) &&
-                (Country == null || Country.IsoCode == "xx"))
+                (Country == null || Country.IsoCode == SharedConstants.EmptyIsoCode))
                 return true;
             else
                 return false;
@@ -101,7 +101,7 @@ namespace WelnoNex.Blazor.Shared.Types
             sb.AppendIfNotNullOrWhitespace(City, ", ");
             sb.AppendIfNotNullOrWhitespace(PostCode, ", ");
 
-            if (Country != null && Country.IsoCode != "xx")
+            if (Country != null && Country.IsoCode != SharedConstants.EmptyIsoCode)
             {
                 sb.AppendIfNotNullOrWhitespace(Country.Name, ", ");
             }
