@@ -14,7 +14,7 @@ fi
 dotnet build WelnoNex.sln -v q -nologo
 setsid dotnet run --no-build --project stubs/WelnoNexApi > "${TMPDIR:-/tmp}/welnonex-api.log" 2>&1 &
 api=$!
-setsid dotnet run --no-build --project 002_Office > "${TMPDIR:-/tmp}/welnonex-addin.log" 2>&1 &
+setsid dotnet run --no-build --project WelnoNex.Office.Outlook > "${TMPDIR:-/tmp}/welnonex-addin.log" 2>&1 &
 addin=$!
 trap 'kill -- -$api -$addin 2>/dev/null || true' EXIT
 

@@ -1,4 +1,4 @@
-namespace WelnoNex.Office.Outlook.Confabulators
+namespace WelnoNex.Office.Outlook.Orchestration
 {
     public abstract class Orchestrator
     {
