@@ -25,8 +25,7 @@ namespace WelnoNex.Office.Outlook.Model
         {
             get
             {
-                var x = (FirstName + " " + LastName).Trim();
-                return x;
+                return (FirstName + " " + LastName).Trim();
             }
         }
 

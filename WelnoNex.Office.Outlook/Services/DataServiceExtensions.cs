@@ -375,9 +375,9 @@ public static class DataServiceExtensions
             ContentId = ma.ContentId
         });
 
-        foreach (var ja in attachments)
+        foreach (var attachment in attachments)
         {
-            Console.WriteLine("Email Attachment ContentId: " + ja.ContentId);
+            Console.WriteLine("Email Attachment ContentId: " + attachment.ContentId);
         }
         
         var proxy = await service.GetProxyAsync();
@@ -389,9 +389,9 @@ public static class DataServiceExtensions
             Subject = item.Subject,
             Body = item.Body,
             From = item.From.Address,
-            To = Gl(item.To),
-            Cc = Gl(item.CC),
-            Bcc = Gl(item.BCC),
+            To = JoinAddresses(item.To),
+            Cc = JoinAddresses(item.CC),
+            Bcc = JoinAddresses(item.BCC),
             DateUtc = item.ReceivedDateUTC.UtcDateTime,
             SubmittedBy = userName,
             Attachments = attachments
@@ -399,7 +399,7 @@ public static class DataServiceExtensions
 
         return await proxy.TrackEmail(email);
 
-        static string Gl(List<Model.MailAddress> addresses)
+        static string JoinAddresses(List<Model.MailAddress> addresses)
         {
             return string.Join(";", addresses.Select(x => x.Address));
         }
@@ -473,7 +473,7 @@ public static class DataServiceExtensions
         q.AddField("base_activitylinkid");
         q.AddField("base_item");
         q.AddFilterCriteria("deactivated", FilterOperator.Equals, false);
-        q.AddFilter(new FilterCriteria("base_linktype", FilterOperator.Equals, new PicklistValue(20)));
+        q.AddFilter(new FilterCriteria("base_linktype", FilterOperator.Equals, new PicklistValue((int)ActivityLinkType.Connection)));
         q.AddFilter(new FilterCriteria("base_activity", FilterOperator.Equals, new ItemReference("base_email", emailId)));
         return await proxy.GetItems(q);
     }

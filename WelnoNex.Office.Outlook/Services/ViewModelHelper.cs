@@ -113,14 +113,14 @@ namespace WelnoNex.Office.Outlook.Services
 
         public static string GetFieldNameFor<T>(string propertyName)
         {
-            var tt = typeof(T);
-            var prop = tt.GetProperty(propertyName);
+            var type = typeof(T);
+            var prop = type.GetProperty(propertyName);
             if (prop == null)
-                throw new NotSupportedException($"Could not find property {propertyName} on type {tt.Name}");
+                throw new NotSupportedException($"Could not find property {propertyName} on type {type.Name}");
 
             var attr = prop.GetCustomAttribute<FMFieldAttribute>();
             if (attr == null)
-                throw new NotSupportedException($"{tt.Name} property {propertyName} does not have {nameof(FMFieldAttribute)}");
+                throw new NotSupportedException($"{type.Name} property {propertyName} does not have {nameof(FMFieldAttribute)}");
 
             return attr.Name;
         }

@@ -33,15 +33,13 @@ public class WelnoNexDataService : IDataServiceWrapper
         catch (Exception e)
         {
             _logger.LogError(e, "Failed to create Blazor service proxy");
-            _httpClientXmlService ??= null!;
-            _serviceProxy ??= null!;
         }
     }
 
-    private static DateTime? GetExpiry(string token, ref JwtSecurityTokenHandler handler)
+    private static DateTime? GetExpiry(string token, JwtSecurityTokenHandler handler)
     {
         int? exp = handler.ReadJwtToken(token).Payload.Exp;
-        return exp == null ? (DateTime?)null : _epoch.AddSeconds(exp.Value);
+        return exp == null ? null : _epoch.AddSeconds(exp.Value);
     }
     
     public async Task<BlazorServiceProxy> GetProxyAsync()
@@ -59,7 +57,7 @@ public class WelnoNexDataService : IDataServiceWrapper
         {
             if (authHeader.Parameter != null)
             {
-                DateTime? expiry = GetExpiry(authHeader.Parameter, ref handler);
+                DateTime? expiry = GetExpiry(authHeader.Parameter, handler);
                 if (expiry < DateTime.UtcNow)
                 {
                     needNewToken = true;

@@ -115,10 +115,10 @@ public partial class PersonOverview : ComponentBase
 		var baseUrl = _configuration.GetValue<string>("Api:BaseUrl");
 
 		// external link
-		var redirectToWelnoNexCrmUniqueNumber = LinkCreator.CreateDesktopCrmLink(OrganisationState.StoredOrganisation, "base_contact", (Person?.Detail?.Id ?? Guid.Empty).ToString());
+		var desktopLink = LinkCreator.CreateDesktopCrmLink(OrganisationState.StoredOrganisation, "base_contact", (Person?.Detail?.Id ?? Guid.Empty).ToString());
 		if (baseUrl is null) { baseUrl = string.Empty; }
-		var redirectToWelnoNexContactPageUniqueNumber = LinkCreator.CreateWebCrmLink(baseUrl, OrganisationState.StoredOrganisation, "base_contact", (Person?.Detail?.Id ?? Guid.Empty).ToString());
-		await this.RedirectToWelnoNexCRMScript.InvokeVoidAsync("redirectToWelnoNexCrm", redirectToWelnoNexCrmUniqueNumber, redirectToWelnoNexContactPageUniqueNumber, this.PersonRedirectLink);
+		var webLink = LinkCreator.CreateWebCrmLink(baseUrl, OrganisationState.StoredOrganisation, "base_contact", (Person?.Detail?.Id ?? Guid.Empty).ToString());
+		await this.RedirectToWelnoNexCRMScript.InvokeVoidAsync("redirectToWelnoNexCrm", desktopLink, webLink, this.PersonRedirectLink);
 	}
 
 	public async Task HandleRedirectToCompany()
@@ -126,10 +126,10 @@ public partial class PersonOverview : ComponentBase
 		var baseUrl = _configuration.GetValue<string>("Api:BaseUrl");
 
 		// external link
-		var redirectToWelnoNexCrmUniqueNumber = LinkCreator.CreateDesktopCrmLink(OrganisationState.StoredOrganisation, "base_company", (Person?.Detail?.CompanyId ?? Guid.Empty).ToString());
+		var desktopLink = LinkCreator.CreateDesktopCrmLink(OrganisationState.StoredOrganisation, "base_company", (Person?.Detail?.CompanyId ?? Guid.Empty).ToString());
 		if (baseUrl is null) { baseUrl = string.Empty; }
-		var redirectToWelnoNexContactPageUniqueNumber = LinkCreator.CreateWebCrmLink(baseUrl, OrganisationState.StoredOrganisation, "base_company", (Person?.Detail?.CompanyId ?? Guid.Empty).ToString());
-		await this.RedirectToWelnoNexCRMScript.InvokeVoidAsync("redirectToWelnoNexCrm", redirectToWelnoNexCrmUniqueNumber, redirectToWelnoNexContactPageUniqueNumber, this.CompanyRedirectLink);
+		var webLink = LinkCreator.CreateWebCrmLink(baseUrl, OrganisationState.StoredOrganisation, "base_company", (Person?.Detail?.CompanyId ?? Guid.Empty).ToString());
+		await this.RedirectToWelnoNexCRMScript.InvokeVoidAsync("redirectToWelnoNexCrm", desktopLink, webLink, this.CompanyRedirectLink);
 	}
 
 	public async Task HandleRedirectToContactWithForcedChoice()

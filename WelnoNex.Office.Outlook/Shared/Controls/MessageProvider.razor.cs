@@ -48,7 +48,7 @@ namespace WelnoNex.Office.Outlook.Shared.Controls
                 _objRef = DotNetObjectReference.Create(this);
 
                 if (ComponentScripts is null)
-                    ComponentScripts = ComponentScripts = await JSRuntime.InvokeAsync<IJSObjectReference>("import", "/Shared/Controls/MessageProvider.razor.js");
+                    ComponentScripts = await JSRuntime.InvokeAsync<IJSObjectReference>("import", "/Shared/Controls/MessageProvider.razor.js");
 
                 await ComponentScripts.InvokeVoidAsync("initialise", _objRef);
 
@@ -111,14 +111,14 @@ namespace WelnoNex.Office.Outlook.Shared.Controls
 
         private async Task FetchContactsAsync(MailboxItemViewModel model)
         {
-            var msg = model.MailboxItem;
-            var add = model.AdditionalInfo;
+            var message = model.MailboxItem;
+            var additionalInfo = model.AdditionalInfo;
 
-            model.AdditionalInfo.From.Detail = await this.DataService.FindContactForEmailAsync(msg.From.Address);
+            model.AdditionalInfo.From.Detail = await this.DataService.FindContactForEmailAsync(message.From.Address);
 
-            await FetchAndProcess(msg.To, add.To);
-            await FetchAndProcess(msg.CC, add.CC);
-            await FetchAndProcess(msg.BCC, add.BCC);
+            await FetchAndProcess(message.To, additionalInfo.To);
+            await FetchAndProcess(message.CC, additionalInfo.CC);
+            await FetchAndProcess(message.BCC, additionalInfo.BCC);
         }
 
         private async Task FetchMapiProperties(MailboxItemViewModel model)

@@ -40,16 +40,15 @@ namespace WelnoNex.Office.Outlook.Shared.Controls
 			var httpClient = new System.Net.Http.HttpClient();
 			var service = new WelnoNexDataService(httpClient, ServiceConfigurationProvider, AccessTokenSource, Logger);
 
-			var msg = mailbox;
-			var m = new MailboxItemAdditionalInfo(mailbox);
+			var additionalInfo = new MailboxItemAdditionalInfo(mailbox);
 
-			var contactFrom = await service.FindContactForEmailAsync(msg.From.Address);
+			var contactFrom = await service.FindContactForEmailAsync(mailbox.From.Address);
 			Console.WriteLine("Returned from contact fetch (from)");
 			Console.WriteLine(System.Text.Json.JsonSerializer.Serialize(contactFrom));
 
-			await FetchAndProcess(service, msg.To, m.To);
+			await FetchAndProcess(service, mailbox.To, additionalInfo.To);
 			Console.WriteLine("Returned from contact fetch (to)");
-			Console.WriteLine(System.Text.Json.JsonSerializer.Serialize(m.To));
+			Console.WriteLine(System.Text.Json.JsonSerializer.Serialize(additionalInfo.To));
 		}
 
 		private async Task FetchAndProcess(IDataServiceWrapper service, List<MailAddress> input, List<AddressViewModel> items)

@@ -150,10 +150,10 @@ namespace WelnoNex.Office.Outlook.Shared.Controls
         private void PerformSearch(object source, System.Timers.ElapsedEventArgs e)
         {
             cts = new CancellationTokenSource();
-            var srchReq = new SearchRequest(SearchText, cts);
+            var searchRequest = new SearchRequest(SearchText, cts);
 
             _searchTask = SearchTextChanged
-                .InvokeAsync(srchReq)
+                .InvokeAsync(searchRequest)
                 .ContinueWith(t =>
                 {
                     if (t.IsCanceled)
