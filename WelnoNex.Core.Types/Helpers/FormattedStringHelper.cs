@@ -12,16 +12,16 @@ namespace WelnoNex.Core.Types.Helpers
         public static List<MergeTag> GetMergeTags(string input)
         {
             if (string.IsNullOrEmpty(input)) { return new List<MergeTag>(); }
-            var m = Regex.Match(input, @"!\{(?<fieldname>[\w\.]+?)(:(?<format>.+?))?\}");
+            var match = Regex.Match(input, @"!\{(?<fieldname>[\w\.]+?)(:(?<format>.+?))?\}");
 
             var tags = new List<MergeTag>();
-            while (m.Success)
+            while (match.Success)
             {
-                var format = m.Value;
-                var fieldname = m.Groups["fieldname"].Value;
-                var fieldFormat = m.Groups["format"].Value;
-                tags.Add(new MergeTag(format, fieldname, fieldFormat, m.Index, m.Length));
-                m = m.NextMatch();
+                var format = match.Value;
+                var fieldname = match.Groups["fieldname"].Value;
+                var fieldFormat = match.Groups["format"].Value;
+                tags.Add(new MergeTag(format, fieldname, fieldFormat, match.Index, match.Length));
+                match = match.NextMatch();
             }
             return tags;
         }
@@ -109,7 +109,7 @@ namespace WelnoNex.Core.Types.Helpers
         public static object GetFieldValue(FieldValue fieldValue)
         {
             var itemRef = fieldValue.Value as ItemReference;
-            if (itemRef != (ItemReference)null)
+            if (itemRef != null)
             {
                 return itemRef.DisplayName;
             }

@@ -105,7 +105,7 @@ namespace WelnoNex.Core.Types.Helpers
                 stylesEnd += "</u>";
             }
 
-            string runText = HttpUtility.HtmlEncode(run.Text).ToString();
+            string runText = HttpUtility.HtmlEncode(run.Text);
 
             // Add handling for whitespaces here
             runText = HandleWhiteSpaces(runText);

@@ -6,7 +6,7 @@ namespace WelnoNex.Core.Types.Model
     public class TrailingReturnSummary
     {
         /// <summary>
-        ///   &lt;para&gt;Gets or sets the QTD trailing return value.&lt;/para&gt;
+        ///   <para>Gets or sets the QTD trailing return value.</para>
         /// </summary>
         ///
         /// <value>
@@ -15,11 +15,11 @@ namespace WelnoNex.Core.Types.Model
         public decimal? Qtd { get; set; }
 
         /// <summary>
-        ///   &lt;para&gt;Gets or sets the YTD trailing return value.&lt;/para&gt;
+        ///   <para>Gets or sets the YTD trailing return value.</para>
         /// </summary>
         ///
         /// <value>
-        ///   &lt;para&gt;The YTD trailing return value.&lt;/para&gt;
+        ///   <para>The YTD trailing return value.</para>
         /// </value>
         public decimal? Ytd { get; set; }
 
@@ -51,7 +51,7 @@ namespace WelnoNex.Core.Types.Model
         public decimal? LastYear { get; set; }
 
         /// <summary>
-        ///   &lt;para&gt;Gets or sets the 1 month trailing return value.&lt;/para&gt;
+        ///   <para>Gets or sets the 1 month trailing return value.</para>
         /// </summary>
         ///
         /// <value>
@@ -60,7 +60,7 @@ namespace WelnoNex.Core.Types.Model
         public decimal? OneMonth { get; set; }
 
         /// <summary>
-        ///   &lt;para&gt;Gets or sets the 2 month trailing return value.&lt;/para&gt;
+        ///   <para>Gets or sets the 2 month trailing return value.</para>
         /// </summary>
         ///
         /// <value>

@@ -7,22 +7,22 @@ namespace WelnoNex.Core.Types.Model
     /// </summary>
     public class UnionQuery
     {
-        /// <summary>&lt;para&gt;Gets or sets the sub queries to union.&lt;/para&gt;</summary>
+        /// <summary><para>Gets or sets the sub queries to union.</para></summary>
         public List<UnionSubQuery> SubQueries { get; set; }
 
-        /// <summary>&lt;para&gt;Gets or sets details of how to order the query results.&lt;/para&gt;</summary>
+        /// <summary><para>Gets or sets details of how to order the query results.</para></summary>
         public List<SortDef> Orders { get; set; }
 
-        /// <summary>&lt;para&gt;Gets or sets the paging details.&lt;/para&gt;</summary>
+        /// <summary><para>Gets or sets the paging details.</para></summary>
         public PageDetails PageDetails { get; set; }
 
-        /// <summary>&lt;para&gt;Gets or sets a value indicating whether to get the display names for item reference fields in the results.&lt;/para&gt;</summary>
+        /// <summary><para>Gets or sets a value indicating whether to get the display names for item reference fields in the results.</para></summary>
         public bool GetDisplayNamesForItemReferences { get; set; }
 
-        /// <summary>&lt;para&gt;Gets or sets the type of union to use.&lt;/para&gt;</summary>
+        /// <summary><para>Gets or sets the type of union to use.</para></summary>
         public UnionQueryType UnionType { get; set; }
 
-        /// <summary>&lt;para&gt;Instantiates a new instance of the <see cref="UnionQuery" /> class.&lt;/para&gt;</summary>
+        /// <summary><para>Instantiates a new instance of the <see cref="UnionQuery" /> class.</para></summary>
         public UnionQuery()
         {
             SubQueries = new List<UnionSubQuery>();

@@ -5,29 +5,29 @@ namespace WelnoNex.Core.Types.Model
     /// <summary>Represents a sub-query that is required to build a union query.</summary>
     public class UnionSubQuery
     {
-        /// <summary>&lt;para&gt;Gets or sets the name of the entity being queried.&lt;/para&gt;</summary>
+        /// <summary><para>Gets or sets the name of the entity being queried.</para></summary>
         public string EntityName { get; set; }
 
-        /// <summary>&lt;para&gt;Gets or sets the names of the fields being returned.&lt;/para&gt;</summary>
+        /// <summary><para>Gets or sets the names of the fields being returned.</para></summary>
         ///
         /// <value>
-        ///   &lt;para&gt;The names of the fields being returned.&lt;/para&gt;
+        ///   <para>The names of the fields being returned.</para>
         /// </value>
         public List<string> FieldNames { get; set; }
 
-        /// <summary>&lt;para&gt;Gets or sets the group of filters for this query.&lt;/para&gt;</summary>
+        /// <summary><para>Gets or sets the group of filters for this query.</para></summary>
         public FilterGroup FilterGroup { get; set; }
 
-        /// <summary>&lt;para&gt;Gets or sets the joins for this query.&lt;/para&gt;</summary>
+        /// <summary><para>Gets or sets the joins for this query.</para></summary>
         public List<EntityJoin> Joins { get; set; }
 
-        /// <summary>&lt;para&gt;Instantiates a new instance of the <see cref="UnionSubQuery"/> class.&lt;/para&gt;</summary>
+        /// <summary><para>Instantiates a new instance of the <see cref="UnionSubQuery"/> class.</para></summary>
         public UnionSubQuery()
         {
             InitialiseCollections();
         }
 
-        /// <summary>&lt;para&gt;Instantiates a new instance of the <see cref="UnionSubQuery"/> class with the specified name.&lt;/para&gt;</summary>
+        /// <summary><para>Instantiates a new instance of the <see cref="UnionSubQuery"/> class with the specified name.</para></summary>
         ///
         /// <param name="entityName">Name of the entity being queried.</param>
         public UnionSubQuery(string entityName)
@@ -43,7 +43,7 @@ namespace WelnoNex.Core.Types.Model
             Joins = new List<EntityJoin>();
         }
 
-        /// <summary>&lt;para&gt;Add a returned field to the query.&lt;/para&gt;</summary>
+        /// <summary><para>Add a returned field to the query.</para></summary>
         ///
         /// <param name="fieldName">The name of the field to be returned in the results.</param>
         public void AddField(string fieldName)
@@ -51,7 +51,7 @@ namespace WelnoNex.Core.Types.Model
             FieldNames.Add(fieldName);
         }
 
-        /// <summary>&lt;para&gt;Adds a filter to the group of filters for this sub query.&lt;/para&gt;</summary>
+        /// <summary><para>Adds a filter to the group of filters for this sub query.</para></summary>
         ///
         /// <param name="filter">The filter being added in the group of filters.</param>
         public void AddFilter(FilterItem filter)
@@ -59,7 +59,7 @@ namespace WelnoNex.Core.Types.Model
             FilterGroup.AddFilter(filter);
         }
 
-        /// <summary>&lt;para&gt;Adds a filter group to the group of filters for this query.&lt;/para&gt;</summary>
+        /// <summary><para>Adds a filter group to the group of filters for this query.</para></summary>
         ///
         /// <param name="filterGroup">The filter group being added in the group of filters.</param>
         public void AddFilterGroup(FilterGroup filterGroup)
@@ -67,7 +67,7 @@ namespace WelnoNex.Core.Types.Model
             FilterGroup.AddFilter(filterGroup);
         }
 
-        /// <summary>&lt;para&gt;Adds a FilterCriteria object to the group of filters for this query.&lt;/para&gt;</summary>
+        /// <summary><para>Adds a FilterCriteria object to the group of filters for this query.</para></summary>
         ///
         /// <param name="filterCriteria">The FilterCriteria object being added to the group of filters.</param>
         public void AddFilterCriteria(FilterCriteria filterCriteria)
@@ -75,7 +75,7 @@ namespace WelnoNex.Core.Types.Model
             FilterGroup.AddFilter(filterCriteria);
         }
 
-        /// <summary>&lt;para&gt;Adds a new FilterCriteria object to the group of filters for this query.&lt;/para&gt;</summary>
+        /// <summary><para>Adds a new FilterCriteria object to the group of filters for this query.</para></summary>
         ///
         /// <param name="fieldName">The name of the field on which to apply the criteria.</param>
         /// <param name="filterOperator">The filter operator to use.</param>
@@ -85,7 +85,7 @@ namespace WelnoNex.Core.Types.Model
             FilterGroup.AddFilter(new FilterCriteria { FieldName = fieldName, Operator = filterOperator, Value = value });
         }
 
-        /// <summary>&lt;para&gt;Adds an new join to the join collection for this query.&lt;/para&gt;</summary>
+        /// <summary><para>Adds an new join to the join collection for this query.</para></summary>
         ///
         /// <param name="join">The entity join.</param>
         public void AddJoin(EntityJoin join)

@@ -1,9 +1,9 @@
 namespace WelnoNex.Core.Types.Model
 {
-    /// <summary>&lt;para&gt;Specifies the need to update an item in a specific entity.&lt;/para&gt;&lt;para&gt;Used as a parameter to the UpdateBulkData service operation.&lt;/para&gt;</summary>
+    /// <summary><para>Specifies the need to update an item in a specific entity.</para><para>Used as a parameter to the UpdateBulkData service operation.</para></summary>
     public class UpdateItemDataAction : DataAction
     {
-        /// <summary>&lt;para&gt;Instantiate a new instance of the &lt;see cref="UpdateItemDataAction"/&gt; class.&lt;/para&gt;</summary>
+        /// <summary><para>Instantiate a new instance of the <see cref="UpdateItemDataAction"/> class.</para></summary>
         public UpdateItemDataAction()
         {
         }
@@ -16,7 +16,7 @@ namespace WelnoNex.Core.Types.Model
             Item = item;
         }
 
-        /// <summary>&lt;para&gt;Gets or sets the item being updated.&lt;/para&gt;</summary>
+        /// <summary><para>Gets or sets the item being updated.</para></summary>
         public Item Item { get; set; }
     }
 }

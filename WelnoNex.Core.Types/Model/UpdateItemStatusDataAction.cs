@@ -8,13 +8,13 @@ namespace WelnoNex.Core.Types.Model
     /// </summary>
     public class UpdateItemStatusDataAction : DataAction
     {
-        /// <summary>&lt;para&gt;Gets or sets the name of the entity of which the item is an instance.&lt;/para&gt;</summary>
+        /// <summary><para>Gets or sets the name of the entity of which the item is an instance.</para></summary>
         public string EntityName { get; set; }
 
-        /// <summary>&lt;para&gt;Gets or sets the ID of the item for which to update the status.&lt;/para&gt;</summary>
+        /// <summary><para>Gets or sets the ID of the item for which to update the status.</para></summary>
         public Guid Id { get; set; }
 
-        /// <summary>&lt;para&gt;Gets or sets the new status.&lt;/para&gt;</summary>
+        /// <summary><para>Gets or sets the new status.</para></summary>
         public ItemStatus Status { get; set; }
     }
 }

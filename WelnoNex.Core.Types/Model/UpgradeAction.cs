@@ -20,7 +20,7 @@ namespace WelnoNex.Core.Types.Model
     [XmlInclude(typeof(ReportResource))]
     public class UpgradeAction
     {
-        /// <summary>&lt;para&gt;Instantiates an instance of the &lt;see cref = "UpgradeAction" /&gt; class.&lt;/para&gt;<para>The set of upgrade actions includes specification of the upgrade type, the item being upgraded, and the artifact (field, entity, view etc.) to be upgraded.</para></summary>
+        /// <summary><para>Instantiates an instance of the <see cref="UpgradeAction"/> class.</para><para>The set of upgrade actions includes specification of the upgrade type, the item being upgraded, and the artifact (field, entity, view etc.) to be upgraded.</para></summary>
         ///
         /// <param name="actionType">The <see cref="WelnoNex.Core.Types.Model.UpgradeActionType"/> to perform.</param>
         /// <param name="itemType"> The <see cref="WelnoNex.Core.Types.Model.UpgradeItemType">item</see> being upgraded.</param>
@@ -32,20 +32,20 @@ namespace WelnoNex.Core.Types.Model
             Parameter = parameter;
         }
 
-        /// <summary>&lt;para&gt;Instantiates an instance of the &lt;see cref="UpgradeAction"/> class.&lt;/para&gt;</summary>
+        /// <summary><para>Instantiates an instance of the <see cref="UpgradeAction"/> class.</para></summary>
         ///
-        /// <remarks>&lt;para&gt;The default constructor is required by the infrastructure.&lt;/para&gt;</remarks>
+        /// <remarks><para>The default constructor is required by the infrastructure.</para></remarks>
         public UpgradeAction()
         {
         }
 
-        /// <summary>&lt;para&gt;Gets or sets the upgrade action.&lt;/para&gt;</summary>
+        /// <summary><para>Gets or sets the upgrade action.</para></summary>
         public UpgradeActionType ActionType { get; set; }
 
-        /// <summary>&lt;para&gt;Gets or sets the item to upgrade.&lt;/para&gt;</summary>
+        /// <summary><para>Gets or sets the item to upgrade.</para></summary>
         public UpgradeItemType ItemType { get; set; }
 
-        /// <summary>&lt;para&gt;Gets or sets the instance of the item to upgrade. This will be populated with a strongly-typed object based upon the ItemType. For example, if ItemType is UpgradeItemType.Entity, Parameter will contain an instance of &lt;see cref="WelnoNex.Core.Types.Model.EntitySummary"/&gt;; if ItemType is Field, then Parameter may contain a reference to &lt;see cref = "WelnoNex.Core.Types.Model.BaseFieldDefinition" /&gt;.&lt;/para&gt;</summary>
+        /// <summary><para>Gets or sets the instance of the item to upgrade. This will be populated with a strongly-typed object based upon the ItemType. For example, if ItemType is UpgradeItemType.Entity, Parameter will contain an instance of <see cref="WelnoNex.Core.Types.Model.EntitySummary"/>; if ItemType is Field, then Parameter may contain a reference to <see cref="WelnoNex.Core.Types.Model.BaseFieldDefinition"/>.</para></summary>
         public object Parameter { get; set; }
     }
 }

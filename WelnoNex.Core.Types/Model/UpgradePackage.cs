@@ -22,8 +22,7 @@ namespace WelnoNex.Core.Types.Model
         /// <param name="parameter"> The instance of the item being upgraded.</param>
         public void AddAction(UpgradeActionType actionType, UpgradeItemType itemType, object parameter)
         {
-            var a = new UpgradeAction(actionType, itemType, parameter);
-            Actions.Add(a);
+            Actions.Add(new UpgradeAction(actionType, itemType, parameter));
         }
 
         /// <summary>

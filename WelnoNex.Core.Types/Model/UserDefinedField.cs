@@ -2,29 +2,29 @@ using System;
 
 namespace WelnoNex.Core.Types.Model
 {
-    /// <summary>&lt;para&gt;Represents a custom entity field.&lt;/para&gt;</summary>
+    /// <summary><para>Represents a custom entity field.</para></summary>
     public class UserDefinedField
     {
-        /// <summary>&lt;para&gt;Gets or sets the field ID.&lt;/para&gt;</summary>
+        /// <summary><para>Gets or sets the field ID.</para></summary>
         public Guid Id { get; set; }
 
-        /// <summary>&lt;para&gt;Gets or sets the field name.&lt;/para&gt;</summary>
+        /// <summary><para>Gets or sets the field name.</para></summary>
         public string Name { get; set; }
 
-        /// <summary>&lt;para&gt;Gets or sets the type of field.&lt;/para&gt;</summary>
+        /// <summary><para>Gets or sets the type of field.</para></summary>
         public UserDefinedFieldType FieldType { get; set; }
 
-        /// <summary>&lt;para&gt;Gets or sets the field group to which this field belongs.&lt;/para&gt;</summary>
+        /// <summary><para>Gets or sets the field group to which this field belongs.</para></summary>
         public UserDefinedFieldGroup Group { get; set; }
 
-        /// <summary>&lt;para&gt;Instantiates a new instance of the &lt;see cref="UserDefinedField"/&gt; class.&lt;/para&gt;</summary>
+        /// <summary><para>Instantiates a new instance of the <see cref="UserDefinedField"/> class.</para></summary>
         public UserDefinedField()
         {
         }
 
-        /// <summary>&lt;para&gt;Gets or sets the order/position of the field in the entity layout.&lt;/para&gt;</summary>
+        /// <summary><para>Gets or sets the order/position of the field in the entity layout.</para></summary>
         ///
-        /// <summary>&lt;para&gt;Gets or sets the order of the field.&lt;/para&gt;<para>This is the order/position of the field in the entity details/edit layout.</para></summary>
+        /// <summary><para>Gets or sets the order of the field.</para><para>This is the order/position of the field in the entity details/edit layout.</para></summary>
         public int Order { get; set; }
     }
 }

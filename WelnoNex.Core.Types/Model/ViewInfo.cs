@@ -2,7 +2,7 @@ using System;
 
 namespace WelnoNex.Core.Types.Model
 {
-    /// <summary>&lt;para&gt;Represents a grid.&lt;/para&gt;</summary>
+    /// <summary><para>Represents a grid.</para></summary>
     public class ViewInfo
     {
         /// <summary>Gets or sets the unique grid identifier.
@@ -38,7 +38,7 @@ namespace WelnoNex.Core.Types.Model
         /// <summary>Gets or sets the version stamp for this grid, which is used to check for concurrency conflicts during updates.</summary>
         public Guid VersionStamp { get; set; }
 
-        /// <summary>&lt;para&gt;Gets or sets a flag indicating whether this grid is the default grid for the associated entity.&lt;/para&gt;</summary>
+        /// <summary><para>Gets or sets a flag indicating whether this grid is the default grid for the associated entity.</para></summary>
         public bool IsDefault { get; set; }
     }
 }

@@ -3,15 +3,15 @@ using System.Linq;
 
 namespace WelnoNex.Core.Types.Model
 {
-    /// <summary>&lt;para&gt;Comprise a set of field/values that belong to a virtual entity. These items are used by query methods to return
+    /// <summary><para>Comprise a set of field/values that belong to a virtual entity. These items are used by query methods to return
     /// results from virtual entities intead of the WelnoNex core entities (strategy, organization, person etc.). For 
     /// example, a virtual item could be created to return a set of records from a database table that has no mapping in
     /// WelnoNex.  Virtual entities do not allow any operations to be performed using this interface; they only support
-    /// querying.&lt;/para&gt;&lt;para&gt;All instances of virtual entity types are returned as FieldValues objects inside of a collection.&lt;/para&gt;</summary>
+    /// querying.</para><para>All instances of virtual entity types are returned as FieldValues objects inside of a collection.</para></summary>
     public class VirtualItem
     {
         /// <summary>
-        /// &lt;para&gt;Initializes a new instance of the &lt;see cref = "VirtualItem" /&gt; class.&lt;/para&gt;
+        /// <para>Initializes a new instance of the <see cref="VirtualItem"/> class.</para>
         /// </summary>
         public VirtualItem()
         {
@@ -19,7 +19,7 @@ namespace WelnoNex.Core.Types.Model
         }
 
         /// <summary>
-        /// &lt;para&gt;Initializes a new instance of the &lt;see cref = "VirtualItem" /&gt; class with the given virtual entity type.&lt;/para&gt;
+        /// <para>Initializes a new instance of the <see cref="VirtualItem"/> class with the given virtual entity type.</para>
         /// </summary>
         public VirtualItem(VirtualEntityType type)
             : this()
@@ -27,21 +27,21 @@ namespace WelnoNex.Core.Types.Model
             Type = type;
         }
 
-        /// <summary>&lt;para&gt;Gets or sets the virtual entity type.&lt;/para&gt;</summary>
+        /// <summary><para>Gets or sets the virtual entity type.</para></summary>
         public VirtualEntityType Type { get; set; }
 
-        /// <summary>&lt;para&gt;Gets or sets the field values.&lt;/para&gt;</summary>
+        /// <summary><para>Gets or sets the field values.</para></summary>
         public FieldValues FieldValues { get; set; }
 
         /// <summary>
-        /// &lt;para&gt;Returns the name of the source item on if the virtual item was constituted from another item, like an organization, person as so on. If not 
-        /// it will return null.&lt;/para&gt;
+        /// <para>Returns the name of the source item on if the virtual item was constituted from another item, like an organization, person as so on. If not 
+        /// it will return null.</para>
         /// </summary>
         public EntityNameAndId SourceItem { get; set; }
 
         #region Get Field Value Methods
 
-        /// <summary>&lt;para&gt;Gets a field value from the field/value collection as a string.&lt;/para&gt;</summary>
+        /// <summary><para>Gets a field value from the field/value collection as a string.</para></summary>
         ///
         /// <param name="fieldName">The name of the field whose value to return.</param>
         public string GetStringFieldValue(string fieldName)
@@ -49,7 +49,7 @@ namespace WelnoNex.Core.Types.Model
             return FieldValues.GetStringFieldValue(fieldName);
         }
 
-        /// <summary>&lt;para&gt;Gets a field value from the field/value collection as an integer.&lt;/para&gt;</summary>
+        /// <summary><para>Gets a field value from the field/value collection as an integer.</para></summary>
         ///
         /// <param name="fieldName">The name of the field whose value to return.</param>
         /// <param name="defaultValue">The default value to return if the field value is not set. Defaults to zero (0).</param>
@@ -58,7 +58,7 @@ namespace WelnoNex.Core.Types.Model
             return FieldValues.GetIntFieldValue(fieldName, defaultValue);
         }
 
-        /// <summary>&lt;para&gt;Gets a field value from the field/value collection as a nullable integer.&lt;/para&gt;</summary>
+        /// <summary><para>Gets a field value from the field/value collection as a nullable integer.</para></summary>
         ///
         /// <param name="fieldName">The name of the field whose value to return.</param>
         /// <param name="defaultValue">The default value to return if the field value is not set. Defaults to null.</param>
@@ -71,7 +71,7 @@ namespace WelnoNex.Core.Types.Model
             return FieldValues.GetNullableIntFieldValue(fieldName, defaultValue);
         }
 
-        /// <summary>&lt;para&gt;Gets a field value from the field/value collection as a boolean.&lt;/para&gt;</summary>
+        /// <summary><para>Gets a field value from the field/value collection as a boolean.</para></summary>
         ///
         /// <param name="fieldName">The name of the field whose value to return.</param>
         /// <param name="defaultValue">The default value to return if the field value is not set. Defaults to false.</param>
@@ -80,7 +80,7 @@ namespace WelnoNex.Core.Types.Model
             return FieldValues.GetBoolFieldValue(fieldName, defaultValue);
         }
 
-        /// <summary>&lt;para&gt;Gets a field value from the field/value collection as a nullable boolean.&lt;/para&gt;</summary>
+        /// <summary><para>Gets a field value from the field/value collection as a nullable boolean.</para></summary>
         ///
         /// <param name="fieldName">The name of the field whose value to return.</param>
         /// <param name="defaultValue">The default value to return if the field value is not set. Defaults to null.</param>
@@ -89,7 +89,7 @@ namespace WelnoNex.Core.Types.Model
             return FieldValues.GetNullableBoolFieldValue(fieldName, defaultValue);
         }
 
-        /// <summary>&lt;para&gt;Gets a field value from the field/value collection as a decimal.&lt;/para&gt;</summary>
+        /// <summary><para>Gets a field value from the field/value collection as a decimal.</para></summary>
         ///
         /// <param name="fieldName">The name of the field whose value to return.</param>
         /// <param name="defaultValue">The default value to return if the field value is not set. Defaults to zero (0).</param>
@@ -98,7 +98,7 @@ namespace WelnoNex.Core.Types.Model
             return FieldValues.GetDecimalFieldValue(fieldName, defaultValue);
         }
 
-        /// <summary>&lt;para&gt;Gets a field value from the field/value collection as a nullable decimal.&lt;/para&gt;</summary>
+        /// <summary><para>Gets a field value from the field/value collection as a nullable decimal.</para></summary>
         ///
         /// <param name="fieldName">The name of the field whose value to return.</param>
         /// <param name="defaultValue">The default value to return if the field value is not set. Defaults to null.</param>
@@ -111,7 +111,7 @@ namespace WelnoNex.Core.Types.Model
             return FieldValues.GetNullableDecimalFieldValue(fieldName, defaultValue);
         }
 
-        /// <summary>&lt;para&gt;Gets a field value from the field/value collection as a reference to another item.&lt;/para&gt;</summary>
+        /// <summary><para>Gets a field value from the field/value collection as a reference to another item.</para></summary>
         ///
         /// <param name="fieldName">The name of the field whose value to return.</param>
         public ItemReference GetItemReferenceFieldValue(string fieldName)
@@ -119,7 +119,7 @@ namespace WelnoNex.Core.Types.Model
             return FieldValues.GetItemReferenceFieldValue(fieldName);
         }
 
-        /// <summary>&lt;para&gt;Gets the display name of a field value from the field/value collection as a reference to another item.&lt;/para&gt;</summary>
+        /// <summary><para>Gets the display name of a field value from the field/value collection as a reference to another item.</para></summary>
         ///
         /// <param name="fieldName">The name of the field whose value to return.</param>
         public string GetItemReferenceDisplayName(string fieldName)
@@ -127,7 +127,7 @@ namespace WelnoNex.Core.Types.Model
             return FieldValues.GetItemReferenceDisplayName(fieldName);
         }
 
-        /// <summary>&lt;para&gt;Gets the ID of the item referred to by a field value from the field/value collection.&lt;/para&gt;</summary>
+        /// <summary><para>Gets the ID of the item referred to by a field value from the field/value collection.</para></summary>
         ///
         /// <param name="fieldName">The name of the field whose value to return.</param>
         public Guid GetItemReferenceId(string fieldName)
@@ -135,7 +135,7 @@ namespace WelnoNex.Core.Types.Model
             return FieldValues.GetItemReferenceId(fieldName);
         }
 
-        /// <summary>&lt;para&gt;Gets the value of a field as a Guid.&lt;/para&gt;</summary>
+        /// <summary><para>Gets the value of a field as a Guid.</para></summary>
         ///
         /// <param name="fieldName">The name of the field whose value to return.</param>
         public Guid GetGuidFieldValue(string fieldName)
@@ -143,7 +143,7 @@ namespace WelnoNex.Core.Types.Model
             return FieldValues.GetGuidFieldValue(fieldName);
         }
 
-        /// <summary>&lt;para&gt;Gets the value of a field as the label for the picklist option.&lt;/para&gt;</summary>
+        /// <summary><para>Gets the value of a field as the label for the picklist option.</para></summary>
         ///
         /// <param name="fieldName">The name of the field whose value to return.</param>
         /// <param name="defaultValue">The value to return if the field value is not set. Defaults to an empty string.</param>
@@ -152,10 +152,10 @@ namespace WelnoNex.Core.Types.Model
             return FieldValues.GetPicklistLabel(fieldName, defaultValue);
         }
 
-        /// <summary>&lt;para&gt;Gets a value from the field/value collection as a picklist type of value. All picklist values are integers, and are mapped directly to 
+        /// <summary><para>Gets a value from the field/value collection as a picklist type of value. All picklist values are integers, and are mapped directly to 
         /// C# enum types, so if you pass in such an enum, use that as the type parameter. For example, if the picklist page size
         /// is one of eight potential values (five, ten, 15, 20, 25, 50, 75, 100), use a PageSize enum type and pass that in the 
-        /// generic type: GetPicklistFieldValue&lt;PageSize&gt;("PageSize").&lt;/para&gt;</summary>
+        /// generic type: GetPicklistFieldValue&lt;PageSize&gt;("PageSize").</para></summary>
         ///
         /// <typeparam name="T">
         /// The generic type can only be an enum type or integer type here.
@@ -167,8 +167,8 @@ namespace WelnoNex.Core.Types.Model
             return FieldValues.GetPicklistFieldValue(fieldName, defaultValue);
         }
 
-        /// <summary>&lt;para&gt;Gets a value from the field/value collection as a C# enum/integer type. All picklist values are
-        ///      integers, and they are mapped directly to C# enum types.&lt;/para&gt;</summary>
+        /// <summary><para>Gets a value from the field/value collection as a C# enum/integer type. All picklist values are
+        ///      integers, and they are mapped directly to C# enum types.</para></summary>
         ///
         /// <typeparam name="T">
         /// The generic type can only be an enum type or integer type here.
@@ -180,8 +180,8 @@ namespace WelnoNex.Core.Types.Model
             return FieldValues.GetPicklistFieldValue<T>(fieldName);
         }
 
-        /// <summary>&lt;para&gt;Gets a value from the field/value collection as a C# nullable enum/integer type. All picklist values are
-        /// integers, and they are mapped directly to C# enum types.&lt;/para&gt;</summary>
+        /// <summary><para>Gets a value from the field/value collection as a C# nullable enum/integer type. All picklist values are
+        /// integers, and they are mapped directly to C# enum types.</para></summary>
         ///
         /// <typeparam name="T">The generic type can only be an enum type or integer type here.</typeparam>
         /// <param name="fieldName">The name of the field whose value to return.</param>
@@ -194,7 +194,7 @@ namespace WelnoNex.Core.Types.Model
             return FieldValues.GetNullablePicklistFieldValue<T>(fieldName);
         }
 
-        /// <summary>&lt;para&gt;Gets a field value from the field/value collection as a nullable date/time.&lt;/para&gt;</summary>
+        /// <summary><para>Gets a field value from the field/value collection as a nullable date/time.</para></summary>
         ///
         /// <param name="fieldName">The name of the field whose value to return.</param>
         /// <param name="defaultValue">The default value to return if the field value is not set. Defaults to null.</param>
@@ -203,7 +203,7 @@ namespace WelnoNex.Core.Types.Model
             return FieldValues.GetNullableDateTimeFieldValue(fieldName, defaultValue);
         }
 
-        /// <summary>&lt;para&gt;Gets a field value from the field/value collection as a date/time.&lt;/para&gt;</summary>
+        /// <summary><para>Gets a field value from the field/value collection as a date/time.</para></summary>
         ///
         /// <param name="fieldName">The name of the field whose value to return.</param>
         public DateTime GetDateTimeFieldValue(string fieldName)
@@ -211,7 +211,7 @@ namespace WelnoNex.Core.Types.Model
             return FieldValues.GetDateTimeFieldValue(fieldName);
         }
 
-        /// <summary>&lt;para&gt;Gets a field value from the field/value collection as a DateOnly instance.&lt;/para&gt;</summary>
+        /// <summary><para>Gets a field value from the field/value collection as a DateOnly instance.</para></summary>
         ///
         /// <param name="fieldName">The name of the field whose value to return.</param>
         /// <param name="defaultValue">The default value to return if the field value is not set. Defaults to null.</param>
@@ -220,7 +220,7 @@ namespace WelnoNex.Core.Types.Model
             return FieldValues.GetDateOnlyFieldValue(fieldName, defaultValue);
         }
 
-        /// <summary>&lt;para&gt;Gets a field value from the field/value collection.&lt;/para&gt;</summary>
+        /// <summary><para>Gets a field value from the field/value collection.</para></summary>
         ///
         /// <param name="fieldName">The name of the field whose value to return.</param>
         public object GetFieldValue(string fieldName)
@@ -228,7 +228,7 @@ namespace WelnoNex.Core.Types.Model
             return FieldValues.GetFieldValue(fieldName);
         }
 
-        /// <summary>&lt;para&gt;Checks whether or not a field has a non-null value.&lt;/para&gt;</summary>
+        /// <summary><para>Checks whether or not a field has a non-null value.</para></summary>
         ///
         /// <param name="fieldName">The name of the field whose value to return.</param>
         ///

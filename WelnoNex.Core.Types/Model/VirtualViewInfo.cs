@@ -3,11 +3,11 @@ using System.Linq;
 
 namespace WelnoNex.Core.Types.Model
 {
-    /// <summary>&lt;para&gt;Class that encapsulates the metadata about a virtual view. This is what is returned from the virtual GetViewInfo method, rather than a normal grid metadata container.&lt;/para&gt;</summary>
+    /// <summary><para>Class that encapsulates the metadata about a virtual view. This is what is returned from the virtual GetViewInfo method, rather than a normal grid metadata container.</para></summary>
     public class VirtualViewInfo
     {
         /// <summary>
-        /// &lt;para&gt;Initializes a new instance of the &lt;see cref="VirtualViewInfo"/&gt; class.&lt;/para&gt;
+        /// <para>Initializes a new instance of the <see cref="VirtualViewInfo"/> class.</para>
         /// </summary>
         public VirtualViewInfo()
         {
@@ -16,12 +16,12 @@ namespace WelnoNex.Core.Types.Model
         }
 
         /// <summary>
-        /// &lt;para&gt;Gets or sets the columns in the virtual view.&lt;/para&gt;
+        /// <para>Gets or sets the columns in the virtual view.</para>
         /// </summary>
         public List<VirtualViewColumnAndFieldDefinition> Columns { get; set; }
 
         /// <summary>
-        /// &lt;para&gt;Gets or sets the sort columns in the grid.&lt;/para&gt;
+        /// <para>Gets or sets the sort columns in the grid.</para>
         /// </summary>
         public List<SortDef> SortColumns { get; set; }
     }

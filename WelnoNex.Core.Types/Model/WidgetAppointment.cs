@@ -3,30 +3,30 @@ using System.Collections.Generic;
 
 namespace WelnoNex.Core.Types.Model
 {
-    /// <summary>&lt;para&gt;Represents an appointment with which a widget can be populated.&lt;/para&gt;</summary>
+    /// <summary><para>Represents an appointment with which a widget can be populated.</para></summary>
     public class WidgetAppointment
     {
-        /// <summary>&lt;para&gt;Gets or sets the unique identifier of the appointment.&lt;/para&gt;</summary>
+        /// <summary><para>Gets or sets the unique identifier of the appointment.</para></summary>
         public Guid Id { get; set; }
 
-        /// <summary>&lt;para&gt;Gets or sets the subject of the appointment.&lt;/para&gt;</summary>
+        /// <summary><para>Gets or sets the subject of the appointment.</para></summary>
         public string Subject { get; set; }
 
-        /// <summary>&lt;para&gt;Gets or sets the time of the appointment.&lt;/para&gt;</summary>
+        /// <summary><para>Gets or sets the time of the appointment.</para></summary>
         public DateTime DateTimeUtc { get; set; }
 
-        /// <summary>&lt;para&gt;Gets or sets the name of the appointment category.&lt;/para&gt;</summary>
+        /// <summary><para>Gets or sets the name of the appointment category.</para></summary>
         public string CategoryName { get; set; }
 
         /// <summary>
-        /// &lt;para&gt;Gets or sets the 
+        /// <para>Gets or sets the 
         /// <see cref = "WelnoNex.Core.Types.Model.ItemReference" /> 
         /// value for each of the companies attached to the appointment.
-        /// &lt;/para&gt;
+        /// </para>
         /// </summary>
         public List<ItemReference> Companies { get; set; }
 
-        /// <summary>&lt;para&gt;Gets or sets an &lt;see cref="ItemReference"/&gt; value for each of the contacts attached to the appointment.&lt;/para&gt;</summary>
+        /// <summary><para>Gets or sets an <see cref="ItemReference"/> value for each of the contacts attached to the appointment.</para></summary>
         public List<ItemReference> Contacts { get; set; }
     }
 }
