@@ -22,6 +22,6 @@ namespace WelnoNex.Core.Types.Model
 
         public List<string> EmailAddresses { get; set; }
 
-        public string EmailAddressesDisplay => string.Join(", ", EmailAddresses.OrderBy(e => e));
+        public string EmailAddressesDisplay => string.Join(", ", EmailAddresses?.OrderBy(e => e) ?? Enumerable.Empty<string>());
     }
 }
