@@ -27,7 +27,7 @@ namespace WelnoNex.Blazor.Shared.Types
         {
             if (emailAddress != null &&
                 (emailAddress.IsPrimary.Equals(this.IsPrimary) == true &&
-                emailAddress.Address.Equals(this.Address) == true &&
+                string.Equals(emailAddress.Address, this.Address) == true &&
                 emailAddress.Order.Equals(this.Order) == true &&
                 new PicklistValueEqualityComparer().Equals(emailAddress.Type, this.Type) == true))
 
