@@ -25,10 +25,10 @@ namespace WelnoNex.Blazor.ServiceProxy.Classes
         public async Task<EntityDefinition> GetEntityDefinitionIfExists(string entityName, CancellationToken cancellationToken)
         {
             var key = _provider.GetUrl() + "|" + entityName;
-            var load = _definitions.GetOrAdd(key, _ => _loader(entityName, cancellationToken));
+            var load = _definitions.GetOrAdd(key, _ => _loader(entityName, CancellationToken.None));
             try
             {
-                return await load;
+                return await load.WaitAsync(cancellationToken);
             }
             catch
             {
