@@ -36,7 +36,7 @@ namespace WelnoNex.Office.Outlook.Pages
         private ConnectionCreateModel ConnectionModel { get; set; } = new ConnectionCreateModel() { LinkType = ActivityLinkType.Connection };
         private static Dictionary<string, string> _nameMap = null!;
         private SearchConnectionResultRow? SelectedItem { get; set; }
-        public bool IsConnectionItemSelected => SelectedItem?.ItemId != Guid.Empty;
+        public bool IsConnectionItemSelected => (SelectedItem?.ItemId ?? Guid.Empty) != Guid.Empty;
         private Dictionary<string, string> EntityTypes => ConnectionState.EntityList.ToDictionary(x => x.Name, x => x.DisplayName);
         private bool _disposedValue;
         private bool IsLoadingInitial { get; set; } = false;
@@ -132,7 +132,7 @@ namespace WelnoNex.Office.Outlook.Pages
         {
             IsLoadingSearch = true;
             StateHasChanged();
-            var searchText = request.SearchText;
+            var searchText = request?.SearchText;
             if (string.IsNullOrWhiteSpace(searchText))
             {
                 ConnectionItemPickerOptions = new();

@@ -66,7 +66,7 @@ public partial class MessageRead : ComponentBase
     /// </summary>
     public bool ExistsInCRM => (Model.FMItemId ?? Guid.Empty) != Guid.Empty;
 
-    public string MailMessageRedirectUrl => $"/RedirectToFolio?OrganisationName={User?.OrganisationName}&Type=base_email&TypeDisplayName=Email&Guid={ItemId}";
+    public string MailMessageRedirectUrl => $"/RedirectToFolio?OrganisationName={System.Web.HttpUtility.UrlEncode(User?.OrganisationName)}&Type=base_email&TypeDisplayName=Email&Guid={ItemId}";
 
     protected async override Task OnAfterRenderAsync(bool firstRender)
     {

@@ -10,7 +10,7 @@ namespace WelnoNex.Office.Outlook.Pages
 {
     [Layout(typeof(MainLayout))]
     [Route("/redirectToFolio")]
-    public class RedirectToFolio : ComponentBase
+    public class RedirectToFolio : ComponentBase, IAsyncDisposable
     {
         private IJSObjectReference? _JSModule;
         private string? _fmAppUrl;
@@ -87,6 +87,14 @@ namespace WelnoNex.Office.Outlook.Pages
                 _fmAppUrl = Services.LinkCreator.CreateDesktopCrmLink(OrganisationName, FMEntityType, Guid);
                 _fmWebUrl = Services.LinkCreator.CreateWebCrmLink(
                     Configuration.GetValue<string>("Api:BaseUrl") ?? string.Empty, OrganisationName, FMEntityType, Guid);
+            }
+        }
+
+        public async ValueTask DisposeAsync()
+        {
+            if (_JSModule is not null)
+            {
+                await _JSModule.DisposeAsync();
             }
         }
 

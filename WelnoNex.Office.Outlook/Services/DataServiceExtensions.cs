@@ -78,7 +78,7 @@ public static class DataServiceExtensions
                 Id = x.Id,
                 DisplayName = x.GetStringFieldValue("base_name"),
                 EntityName = "base_company"
-            });
+            }).ToList();
             
             return list;
         }
@@ -431,7 +431,7 @@ public static class DataServiceExtensions
         catch (Exception ex)
         {
             Log.Error(ex);
-            return new Item(); 
+            throw;
         }
     }
 
@@ -455,7 +455,7 @@ public static class DataServiceExtensions
         catch (Exception ex)
         {
             Log.Error(ex);
-            return Guid.Empty;
+            throw;
         }
     }
 

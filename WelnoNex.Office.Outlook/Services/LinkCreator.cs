@@ -5,15 +5,15 @@ namespace WelnoNex.Office.Outlook.Services
         public static string RedirectToFolio(string organisation, string entityType, 
             string entityTypeDisplayName, Guid id)
         {
-            return $"/RedirectToFolio?OrganisationName={organisation}&Type={entityType}" +
-                   $"&TypeDisplayName={entityTypeDisplayName}&Guid={id}";
+            return $"/RedirectToFolio?OrganisationName={System.Web.HttpUtility.UrlEncode(organisation)}&Type={System.Web.HttpUtility.UrlEncode(entityType)}" +
+                   $"&TypeDisplayName={System.Web.HttpUtility.UrlEncode(entityTypeDisplayName)}&Guid={id}";
         }
 
         public static string RedirectToContact(string organisation, Guid contactId)
         {
             var entityType = "base_contact";
             var entityTypeDisplayName = "Contact";
-            return $"/RedirectToFolio?OrganisationName={organisation}&Type={entityType}" +
+            return $"/RedirectToFolio?OrganisationName={System.Web.HttpUtility.UrlEncode(organisation)}&Type={entityType}" +
                    $"&TypeDisplayName={entityTypeDisplayName}&Guid={contactId}";
         }
 

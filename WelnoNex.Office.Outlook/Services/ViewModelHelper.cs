@@ -98,7 +98,7 @@ namespace WelnoNex.Office.Outlook.Services
             {
                 BuildEntityMap();
             }
-            return _reverseTypeMap[type] ?? throw new NotImplementedException($"View model entity {type.Name} is not properly defined");
+            return _reverseTypeMap.GetValueOrDefault(type) ?? throw new NotImplementedException($"View model entity {type.Name} is not properly defined");
         }
 
         public static List<string> GetEntityFieldNames(string entity)

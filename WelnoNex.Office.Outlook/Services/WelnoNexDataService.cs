@@ -33,6 +33,7 @@ public class WelnoNexDataService : IDataServiceWrapper
         catch (Exception e)
         {
             _logger.LogError(e, "Failed to create Blazor service proxy");
+            throw;
         }
     }
 

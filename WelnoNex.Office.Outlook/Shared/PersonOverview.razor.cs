@@ -142,7 +142,7 @@ public partial class PersonOverview : ComponentBase
 	{ 
 		if (Core?.Address is null) { return; }
 
-		var returnUrl = Navigation.Uri;
+		var returnUrl = System.Web.HttpUtility.UrlEncode(Navigation.Uri);
 		var createContactLink = $"/contact/new/{Core.Address}?returnUrl={returnUrl}";
 		Navigation.NavigateTo(createContactLink);
 	}

@@ -9,7 +9,7 @@ using Microsoft.JSInterop;
 
 namespace WelnoNex.Office.Outlook.Shared.Controls;
 
-public class ConnectionSummary : ComponentBase
+public class ConnectionSummary : ComponentBase, IAsyncDisposable
 {
     [Parameter]
     public ConnectionViewModel Item { get; set; } = default!;
@@ -37,6 +37,14 @@ public class ConnectionSummary : ComponentBase
         {
             RedirectToWelnoNexCRMScript = await JSRuntime.InvokeAsync<IJSObjectReference>("import",
                 "./scripts/redirectToWelnoNexCrm.js");
+        }
+    }
+
+    public async ValueTask DisposeAsync()
+    {
+        if (RedirectToWelnoNexCRMScript is not null)
+        {
+            await RedirectToWelnoNexCRMScript.DisposeAsync();
         }
     }
 

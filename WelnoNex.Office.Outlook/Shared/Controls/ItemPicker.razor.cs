@@ -42,12 +42,12 @@ namespace WelnoNex.Office.Outlook.Shared.Controls
         {
             StateHasChanged();
             await ValueChanged.InvokeAsync()
-                .ContinueWith(async _ => await picker.FocusSearchAsync());
+                .ContinueWith(async _ => await picker.FocusSearchAsync()).Unwrap();
         }
 
         private Task HandleSearchTextChanged(ISearchRequest req)
         {
-            return SearchTextChanged.InvokeAsync(req.SearchText);
+            return SearchTextChanged.InvokeAsync(req?.SearchText);
         }
 
         protected override void BuildRenderTree(RenderTreeBuilder builder)

@@ -15,7 +15,7 @@ using System.Linq;
 
 namespace WelnoNex.Office.Outlook.Shared.Controls
 {
-    public partial class MessageProvider : ComponentBase, IDisposable
+    public partial class MessageProvider : ComponentBase, IDisposable, IAsyncDisposable
     {
         [Inject] public IJSRuntime JSRuntime { get; set; }
         [Inject] public IMapiService MapiService { get; set; }
@@ -69,15 +69,31 @@ namespace WelnoNex.Office.Outlook.Shared.Controls
             await base.OnAfterRenderAsync(firstRender);
         }
 
-        private void HandleMailboxItemChanged(object? sender, EventArgs args)
+        private async void HandleMailboxItemChanged(object? sender, EventArgs args)
         {
-            this.HandleItemChanged();
+            try
+            {
+                await this.HandleItemChanged();
+            }
+            catch (Exception ex)
+            {
+                Logger.LogError(ex, "Error trying to load message");
+            }
         }
 
         public void Dispose()
         {
             this.MailboxItemEvents.ItemChanged -= HandleMailboxItemChanged;
             _objRef?.Dispose();
+        }
+
+        public async ValueTask DisposeAsync()
+        {
+            Dispose();
+            if (ComponentScripts is not null)
+            {
+                await ComponentScripts.DisposeAsync();
+            }
         }
 
         [JSInvokable("OnItemChanged")]

@@ -43,6 +43,7 @@ public class OrganisationProvider : ComponentBase
 		}
 	}
 	private List<string> Organisations { get; set; } = new List<string>();
+	private bool IsLoaded { get; set; }
 
 	protected override async Task OnAfterRenderAsync(bool firstRender)
 	{
@@ -50,6 +51,7 @@ public class OrganisationProvider : ComponentBase
 		if (firstRender)
 		{
 			await LoadAsync();
+			IsLoaded = true;
 
 			StateHasChanged();
 		}
@@ -169,11 +171,15 @@ public class OrganisationProvider : ComponentBase
 				__builder.CloseElement();
 			}
 		}
-		else if (string.IsNullOrWhiteSpace(StoredOrganisation))
+		else if (string.IsNullOrWhiteSpace(StoredOrganisation) && !IsLoaded)
 		{
 			__builder.OpenComponent<Spinner>(14);
 			__builder.AddAttribute(15, "Size", SpinnerSize.Medium);
 			__builder.CloseComponent();
+		}
+		else if (string.IsNullOrWhiteSpace(StoredOrganisation))
+		{
+			__builder.AddMarkupContent(31, "<div>No WelnoNex system is available to you</div>");
 		}
 		else
 		{

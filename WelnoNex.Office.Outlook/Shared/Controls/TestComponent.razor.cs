@@ -29,7 +29,7 @@ namespace WelnoNex.Office.Outlook.Shared.Controls
 
 		public async Task HandleClick()
 		{
-			var scriptMessageProvider = await jsRuntime.InvokeAsync<IJSObjectReference>("import", "/Shared/Controls/MessageProvider.razor.js");
+			await using var scriptMessageProvider = await jsRuntime.InvokeAsync<IJSObjectReference>("import", "/Shared/Controls/MessageProvider.razor.js");
 			Console.WriteLine($"Message Provider scripts loaded");
 
 			var mailbox = await scriptMessageProvider.InvokeAsync<MailMessage>("getMailboxItem");
@@ -37,7 +37,7 @@ namespace WelnoNex.Office.Outlook.Shared.Controls
 
 			OrganisationContainer.StoredOrganisation = "fmdevsql";
 
-			var httpClient = new System.Net.Http.HttpClient();
+			using var httpClient = new System.Net.Http.HttpClient();
 			var service = new WelnoNexDataService(httpClient, ServiceConfigurationProvider, AccessTokenSource, Logger);
 
 			var additionalInfo = new MailboxItemAdditionalInfo(mailbox);

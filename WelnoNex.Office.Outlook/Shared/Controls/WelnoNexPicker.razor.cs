@@ -11,7 +11,7 @@ using WelnoNex.Office.Outlook.Model;
 
 namespace WelnoNex.Office.Outlook.Shared.Controls
 {
-    public class WelnoNexPicker<T> : ComponentBase
+    public class WelnoNexPicker<T> : ComponentBase, IAsyncDisposable
     {
         private const string _scope = "b-lltlssdeus";
 
@@ -63,6 +63,8 @@ namespace WelnoNex.Office.Outlook.Shared.Controls
         #region Lifecycle Methods
         private Task _searchTask;
         private System.Timers.Timer _timer;
+        private IJSObjectReference _module;
+        private DotNetObjectReference<WelnoNexPicker<T>> _objRef;
         #endregion
         protected override void OnInitialized()
         {
@@ -82,14 +84,15 @@ namespace WelnoNex.Office.Outlook.Shared.Controls
         {
             if (firstRender)
             {
-                var module = await JSRuntime.InvokeAsync<IJSObjectReference>(
+                _module = await JSRuntime.InvokeAsync<IJSObjectReference>(
                     "import",
                     "./Shared/Controls/WelnoNexPicker.razor.js");
+                _objRef = DotNetObjectReference.Create(this);
 
-                await module.InvokeVoidAsync(
+                await _module.InvokeVoidAsync(
                     "initialisePicker",
                     refContainer,
-                    DotNetObjectReference.Create(this),
+                    _objRef,
                     nameof(HandleFocusChanged));
             }
 
@@ -103,6 +106,17 @@ namespace WelnoNex.Office.Outlook.Shared.Controls
             StateHasChanged();
         }
 
+        public async ValueTask DisposeAsync()
+        {
+            _timer?.Dispose();
+            cts?.Dispose();
+            _objRef?.Dispose();
+            if (_module != null)
+            {
+                await _module.DisposeAsync();
+            }
+        }
+
         public Task FocusSearchAsync()
         {
             return refTextInput.FocusAsync().AsTask();
@@ -114,7 +128,7 @@ namespace WelnoNex.Office.Outlook.Shared.Controls
             StateHasChanged();
             await ValueChanged
                 .InvokeAsync()
-                .ContinueWith(async _ => await refTextInput.FocusAsync());
+                .ContinueWith(async _ => await refTextInput.FocusAsync()).Unwrap();
             await SearchTextChanged.InvokeAsync(null);
         }
 
