@@ -56,6 +56,10 @@ public class ConnectionTests
         await cut.InvokeAsync(() => picker.Instance.SearchTextChanged.InvokeAsync(new Page.Search("macro")));
         cut.WaitForAssertion(() => Assert.Equal("Northwind Macro Opportunities Hedge fund", cut.Find(".option").Text()), Page.Wait);
         cut.Act(() => cut.Find(".option").MouseDown());
+        // a pick is cleared by clicking it, and the picker searches again
+        cut.Act(() => cut.Find(".fm-picker:not(.organisation) > .selected").Click());
+        await cut.InvokeAsync(() => picker.Instance.SearchTextChanged.InvokeAsync(new Page.Search("macro")));
+        cut.Act(() => cut.Find(".option").MouseDown());
         cut.Click("Add");
 
         cut.Shows("Connections Northwind Macro Opportunities Fund");
